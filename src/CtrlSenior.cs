@@ -58,16 +58,17 @@ namespace GridCtrlDev
         internal void OnClearSheetEvent() => Excute(()=> { ClearSheetEvent?.Invoke(); });
 
         /// <summary>
-        /// Only a PSTableVer table handles this; any other control ignores the call.
+        /// A PSTableVer or PSTableHor table handles this; any other control ignores the call.
         /// </summary>
         internal void OnSelectAll(GridCtrlDev.SetSeleTabCtrl n, bool b)
         {
            if(TabCtrl is PSTableVer) (TabCtrl as PSTableVer).SelectAll(n, b);
-
+           else (TabCtrl as PartSheetDetails.PSTableHor)?.SelectChange(n, x => x.Selected = b);
         }
         internal void OnSelectReverse(GridCtrlDev.SetSeleTabCtrl n)
         {
             if (TabCtrl is PSTableVer) (TabCtrl as PSTableVer).SelectReverse(n);
+            else (TabCtrl as PartSheetDetails.PSTableHor)?.SelectChange(n, x => x.Selected = !x.Selected);
         }
         public void Report(EReportType eReportType = EReportType.ReportNest)
         {

@@ -1,6 +1,7 @@
 using DevExpress.Data.Filtering;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
+using FilterFind;
 
 namespace GridCtrlDev
 {

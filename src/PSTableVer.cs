@@ -18,7 +18,7 @@ using DevExpress.XtraTab;
 using System.Collections.Generic;
 using System.Threading;
 using System.Diagnostics.CodeAnalysis;
-using emcam2.Nesting;
+using static emcam2.Nesting;
 
 namespace GridCtrlDev
 {
@@ -292,7 +292,7 @@ namespace GridCtrlDev
     new List<Tuple<string, string>>
     {
                         Tuple.Create  (nameof(NestPart.PartBoardName), LanguageManager.Instance.GetTranslatedText("PublicDataManager.按零件名称排序")),
-                        Tuple.Create  ("AREA", LanguageManager.Instance.GetTranslatedText("PublicDataManager.按零件面积排序")),
+                        Tuple.Create  (nameof(NestPart.Area), LanguageManager.Instance.GetTranslatedText("PublicDataManager.按零件面积排序")),
                         Tuple.Create  (nameof(NestPart.PartBoardWidth), LanguageManager.Instance.GetTranslatedText("PublicDataManager.按零件宽度排序")),
                         Tuple.Create  (nameof(NestPart.PartBoardLength), LanguageManager.Instance.GetTranslatedText("PublicDataManager.按零件高度排序")),
                         Tuple.Create  (nameof(NestPart.PartGrade), LanguageManager.Instance.GetTranslatedText("PublicDataManager.按零件优先级排序")),

@@ -196,7 +196,7 @@ namespace GridCtrlDev
         /// 设置零件最大数量
         /// </summary>
         /// <param name="n"></param>
-        public void SetMaxItem(int n = 999) => Manager.Instance.SetBindListMaxCount(bindSources, 999);
+        public void SetMaxItem(int n = 999) => Manager.Instance.SetBindListMaxCount(bindSources, n);
         public void switchLanguage(object obj, string language)
         {
             // Caption cells are unbound text. The translation key is "PublicDataManager." followed

@@ -890,6 +890,7 @@ namespace PartSheetDetails
             this.right_Board_Generate.Size = new System.Drawing.Size(152, 22);
             this.right_Board_Generate.Text = "生成报告";
             this.right_Board_Generate.Visible = false;
+            this.right_Board_Generate.Click += new System.EventHandler(this.right_Board_Generate_Click);
             // 
             // right_Board_Update
             // 

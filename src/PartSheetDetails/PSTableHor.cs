@@ -94,14 +94,14 @@ namespace PartSheetDetails
             // property names of the bound items.
             this.gridControlSheet.DataSource = Manager.Instance.SheetInfoList;
 
-            colPartName.FieldName = "PartName";
+            colPartName.FieldName = "PartBoardName";
             colPartSele.FieldName = "Selected";
-            colPartNum.FieldName = "PartSurplusNum";
-            colPartSum.FieldName = "PartNum";
-            colPartLength.FieldName = "Height";
-            colPartWidth.FieldName = "Width";
+            colPartNum.FieldName = "SurplusNum";
+            colPartSum.FieldName = "TotalNum";
+            colPartLength.FieldName = "PartBoardLength";
+            colPartWidth.FieldName = "PartBoardWidth";
             colPartRange.FieldName = "PartGrade";
-            colPartImage.FieldName = "PartImage";
+            colPartImage.FieldName = "PartImageBoard";
             this.gridControlPart.DataSource = Manager.Instance.PartInfoList;
 
             // Removing first keeps a single subscription if init runs again, and removing an
@@ -313,6 +313,8 @@ namespace PartSheetDetails
 
         private void button_Delete_Click(object sender, EventArgs e)
         {
+            if (xtraTabControl.SelectedTabPageIndex == (int)SetSeleTabCtrl.Part) right_Casing_DeleteChecked_Click(sender, e);
+            else right_Board_DeleteChecked_Click(sender, e);
         }
 
         private void button_Casing_Click(object sender, EventArgs e)
@@ -332,10 +334,19 @@ namespace PartSheetDetails
 
         private void right_Board_DeleteChecked_Click(object sender, EventArgs e)
         {
+            // From the end, so the indices not yet visited stay valid.
+            for (int i = SheetSources.Count - 1; i >= 0; i--)
+                if (SheetSources[i].Selected) this.CtrlSenior?.Nesting?.DeleteOneNestPartBoard(i);
         }
 
         private void right_Board_Delete_Click(object sender, EventArgs e)
         {
+            this.CtrlSenior?.Nesting?.ClearSheets();
+        }
+
+        private void right_Board_Generate_Click(object sender, EventArgs e)
+        {
+            this.CtrlSenior?.Report();
         }
 
         private void right_Casing_DeleteThe_Click(object sender, EventArgs e)
@@ -345,10 +356,21 @@ namespace PartSheetDetails
 
         private void right_Casing_DeleteChecked_Click(object sender, EventArgs e)
         {
+            for (int i = PartSources.Count - 1; i >= 0; i--)
+                if (PartSources[i].Selected) this.CtrlSenior?.Nesting?.DeleteOneNestPart(i);
         }
 
         private void right_Casing_DeleteAll_Click(object sender, EventArgs e)
         {
+            this.CtrlSenior?.Nesting?.ClearParts();
+        }
+
+        /// <summary>
+        /// Applies act to every item of the part list (Part) or the sheet list.
+        /// </summary>
+        internal void SelectChange(SetSeleTabCtrl n, Action<NestComInfos> act)
+        {
+            foreach (var x in n == SetSeleTabCtrl.Part ? (IEnumerable<NestComInfos>)PartSources : SheetSources) act(x);
         }
 
         private void right_Casing_Editlk_Click(object sender, EventArgs e)

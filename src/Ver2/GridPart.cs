@@ -16,6 +16,7 @@ using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using emcam2;
 using emcam2.Draw;
+using FilterFind;
 using GridCtrlDev.Properties;
 using LanguageFileOp;
 using ShapeReadWrite;
