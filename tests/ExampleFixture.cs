@@ -1,6 +1,8 @@
+using DevExpress.XtraGrid;
 using emcam2;
 using GridCtrlDev.Example;
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -63,6 +65,55 @@ namespace GridCtrlDev.Tests
                 answer(dlg);
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// Answers the next file dialog with these paths, as a user types them into its name box.
+        /// </summary>
+        public void AnswerFileDialog(params string[] paths) => AnswerNextDialog(f =>
+        {
+            f.Controls.OfType<ComboBox>().ElementAt(1).Text = paths.Length == 1 ? paths[0] : string.Join(" ", paths.Select(p => "\"" + p + "\""));
+            f.Controls.OfType<Button>().First(b => b.Text != "Cancel" && b.Text != "Help").PerformClick();
+        });
+
+        /// <summary>A point inside the given row (or card) of the grid, found through its own hit test.</summary>
+        public static Point PointOfRow(GridControl grid, int rowHandle)
+        {
+            for (int y = 1; y < grid.Height; y += 3)
+                for (int x = grid.Width / 2, i = 0; i < grid.Width; i += 8, x = (x + 8) % grid.Width)
+                    if (grid.MainView.CalcHitInfo(new Point(x, y)).RowHandle == rowHandle) return new Point(x, y);
+            throw new InvalidOperationException("row " + rowHandle + " is not shown");
+        }
+
+        /// <summary>Presses and releases a mouse button on a row of the grid.</summary>
+        public static void ClickRow(GridControl grid, int rowHandle, MouseButtons button = MouseButtons.Left)
+        {
+            var p = PointOfRow(grid, rowHandle);
+            grid.PerformMouseDown(new MouseEventArgs(button, 1, p.X, p.Y, 0));
+            grid.PerformMouseUp(new MouseEventArgs(button, 1, p.X, p.Y, 0));
+        }
+
+        public static void DoubleClickRow(GridControl grid, int rowHandle)
+        {
+            var p = PointOfRow(grid, rowHandle);
+            grid.PerformMouseDown(new MouseEventArgs(MouseButtons.Left, 2, p.X, p.Y, 0));
+            grid.PerformDoubleClick(new MouseEventArgs(MouseButtons.Left, 2, p.X, p.Y, 0));
+        }
+
+        /// <summary>Right-clicks a row and clicks the item of the menu that opens (items by Name, sub-items after a '/').</summary>
+        public static void RightClickMenu(GridControl grid, int rowHandle, string itemPath)
+        {
+            ClickRow(grid, rowHandle, MouseButtons.Right);
+            var menu = ContextMenuStripBase.LastOpened;
+            ToolStripItemCollection items = menu.Items;
+            ToolStripItem item = null;
+            foreach (var name in itemPath.Split('/'))
+            {
+                item = items[name];
+                items = (item as ToolStripMenuItem)?.DropDownItems;
+            }
+            menu.Close();
+            item.PerformClick();
         }
 
         public void Dispose()

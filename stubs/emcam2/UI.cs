@@ -59,6 +59,11 @@ namespace emcam2
 
         public ContextMenuStrip RightMenu { get; } = new ContextMenuStrip();
 
+        /// <summary>The menu that opened last; the tests click its items as a user would.</summary>
+        internal static ContextMenuStrip LastOpened { get; private set; }
+
+        public ContextMenuStripBase() => RightMenu.Opened += (s, e) => LastOpened = RightMenu;
+
         public ContextMenuStripBase RegisterItem(string name, string text, Image image, EventHandler click) =>
             RegisterItem(new ToolStripMenuItem(text, image, click) { Name = name });
 
