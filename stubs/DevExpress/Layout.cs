@@ -132,7 +132,7 @@ namespace DevExpress.XtraGrid.Views.Layout
 
     /// <summary>
     /// Cards one after another (ViewMode Row: side by side, otherwise one under the other). A card is the template
-    /// card's fields at their designer Location/Size: caption (TextSize wide) then the value.
+    /// card's fields at their designer Location/Size: caption (TextSize wide, none when hidden) then the value.
     /// </summary>
     public class LayoutView : ColumnView
     {
@@ -219,7 +219,7 @@ namespace DevExpress.XtraGrid.Views.Layout
             {
                 var r = new Rectangle(record.X + Pad.Left + rect.X, record.Y + Pad.Top + rect.Y, rect.Width,
                     rect.Height + (rect.Bottom == bottom ? extra : 0));
-                int cw = Math.Min(r.Width, field == null ? 60 : !field.TextVisible ? 0 : field.TextSize.Width > 0 ? field.TextSize.Width : 60);
+                int cw = Math.Min(r.Width, !col.OptionsColumn.ShowCaption ? 0 : field == null ? 60 : !field.TextVisible ? 0 : field.TextSize.Width > 0 ? field.TextSize.Width : 60);
                 cells.Add(new CellBox
                 {
                     Column = col,
