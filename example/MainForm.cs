@@ -35,6 +35,7 @@ namespace GridCtrlDev.Example
             GridSheet.SetNesting(Nesting);
             TaskModule.SetNesting(Nesting);
             TaskModule.SetTaskPath(Path.Combine(taskDir, "TaskSchedule.xml"), "TaskSchedule");
+            TaskModule.bindSrc(TaskModule.TaskType.ProgressTask);
             ProcessTask.SetNesting(Nesting);
             ProcessTask.bindSrc(ProcessTask.TaskType.ProgressTask);
 
