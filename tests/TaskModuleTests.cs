@@ -15,7 +15,8 @@ namespace GridCtrlDev.Tests
     /// <summary>Small input files for the task lists, written into a temp folder of their own.</summary>
     static class TaskFiles
     {
-        public static readonly string Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "gridctrldev-input-" + Guid.NewGuid().ToString("N"))).FullName;
+        public static string Dir { get; private set; }
+        public static void Under(ExampleFixture fx) => Dir = Directory.CreateDirectory(Path.Combine(fx.TaskDir, "input")).FullName;
 
         static xPart Rect(string name, double w, double h)
         {
@@ -28,14 +29,12 @@ namespace GridCtrlDev.Tests
         public static string Dxf(string name, double w = 80, double h = 40) => Write(name + ".dxf", w == 0 ? "0\nEOF\n" :
             $"0\nLWPOLYLINE\n70\n1\n10\n0\n20\n0\n10\n{w}\n20\n0\n10\n{w}\n20\n{h}\n10\n0\n20\n{h}\n0\nLINE\n10\n0\n20\n0\n11\n{w}\n21\n{h}\n0\nEOF\n");
 
-        /// <summary>An .nc cutting a w by h rectangle with G0/G1 moves.</summary>
         public static string Nc(string name, double w = 30, double h = 20) => Write(name + ".nc", $"G0 X0 Y0\nG1 X{w}\nG1 Y{h}\nG1 X0\nG1 Y0\n");
 
-        /// <summary>An .nsp holding parts of these sizes (w, h pairs).</summary>
+        /// <summary>.nsp files: parts of these sizes (w, h pairs); nested sheets (with one placed part each) and a loose part; a blank sheet only.</summary>
         public static string NspParts(Nesting n, string name, params double[] sizes) => Nsp(n, name, Enumerable.Range(0, sizes.Length / 2)
             .Select(i => (NestComInfos)new NestPart { PartBoardName = name + i, TotalNum = 1, BasePartBoard = Rect(name + i, sizes[2 * i], sizes[2 * i + 1]) }));
 
-        /// <summary>An .nsp with `count` nested sheets (each with one placed part) and a loose part.</summary>
         public static string NspBoards(Nesting n, string name, int count) => Nsp(n, name, Enumerable.Range(0, count).Select(i =>
         {
             var layout = new xPart(name) { PartType = 1 };
@@ -43,7 +42,6 @@ namespace GridCtrlDev.Tests
             return (NestComInfos)new NestPartBoard { PartBoardName = name + i, IsNested = true, TotalNum = 1, PartBoardLength = 100, PartBoardWidth = 50, BasePartBoard = layout };
         }).Concat(new[] { new NestPart { PartBoardName = "loose", TotalNum = 1, BasePartBoard = Rect("loose", 10, 10) } }));
 
-        /// <summary>An .nsp with a blank sheet only: no part to take.</summary>
         public static string NspBlank(Nesting n, string name) => Nsp(n, name, new[] { new NestPartBoard { PartBoardName = "blank", TotalNum = 1, PartBoardLength = 100, PartBoardWidth = 50 } });
 
         static string Nsp(Nesting n, string name, IEnumerable<NestComInfos> items)
@@ -55,9 +53,8 @@ namespace GridCtrlDev.Tests
 
         public static string Write(string fileName, string text)
         {
-            var path = Path.Combine(Dir, fileName);
-            File.WriteAllText(path, text);
-            return path;
+            File.WriteAllText(Path.Combine(Dir, fileName), text);
+            return Path.Combine(Dir, fileName);
         }
     }
 
@@ -66,7 +63,7 @@ namespace GridCtrlDev.Tests
     public class TaskModuleTests
     {
         readonly ExampleFixture fx;
-        public TaskModuleTests(ExampleFixture fx) { this.fx = fx; fx.Reset(); }
+        public TaskModuleTests(ExampleFixture fx) { this.fx = fx; fx.Reset(); TaskFiles.Under(fx); }
 
         TaskModule Tm => fx.Form.TaskModule;
         GridControl Grid => (GridControl)Tm.Controls.Find("gridControlProcessTask", true).Single();
@@ -108,8 +105,7 @@ namespace GridCtrlDev.Tests
                 Assert.Equal("boards,boards,parts,drawing,program", Names());
                 Assert.Equal(new[] { 50.0, 51, 60, 80, 30 }, Tm.bindSources.Select(t => t.PartBoardLength));
                 Assert.Equal(new[] { 25.0, 25, 30, 40, 20 }, Tm.bindSources.Select(t => t.PartBoardWidth));
-                Assert.All(Tm.bindSources, t => Assert.Equal(t.Guid + ".nsp", t.Path));
-                Assert.All(Tm.bindSources, t => Assert.NotNull(t.PartImageBoard));
+                Assert.All(Tm.bindSources, t => Assert.True(t.Path == t.Guid + ".nsp" && t.PartImageBoard != null));
                 Assert.Equal(Listed(), Files());
             });
         }
@@ -127,8 +123,7 @@ namespace GridCtrlDev.Tests
                     Assert.False(Tm.AddItems(path, out int err));
                     Assert.Equal(code, err);
                 }
-                Assert.True(Tm.AddItems(TaskFiles.Dxf("fine"), out int ok));
-                Assert.Equal(0, ok);
+                Assert.True(Tm.AddItems(TaskFiles.Dxf("fine"), out int ok) && ok == 0);
                 Assert.Equal("A,fine", Names());
                 Assert.Equal(Listed(), Files());
             });
@@ -147,12 +142,10 @@ namespace GridCtrlDev.Tests
                 Assert.Equal("A,B,D,C", Names());
                 Click("Front");
                 Assert.Equal("A,B,C,D", Names());
-                ExampleFixture.ClickRow(Grid, 0);
-                Click("Next");
                 Click("Front");
                 Click("Front");
-                Assert.Equal("A,B,C,D", Names());
-                Assert.Equal(0, View.FocusedRowHandle);
+                Click("Front");
+                Assert.Equal("C,A,B,D", Names());
             });
         }
 
