@@ -117,10 +117,13 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
                 int bw = width * bandWidths[i] / total;
                 foreach (var line in bands[i].GroupBy(c => c.RowIndex))
                 {
-                    int sum = line.Sum(c => Math.Max(1, c.Width)), cx = x;
+                    // A column whose share would be below its MinWidth keeps MinWidth; the others share the rest.
+                    int all = line.Sum(c => Math.Max(1, c.Width));
+                    var narrow = line.Where(c => bw * Math.Max(1, c.Width) / all < c.MinWidth).ToList();
+                    int sum = Math.Max(1, line.Except(narrow).Sum(c => Math.Max(1, c.Width))), rest = bw - narrow.Sum(c => c.MinWidth), cx = x;
                     foreach (var c in line)
                     {
-                        int cw = bw * Math.Max(1, c.Width) / sum;
+                        int cw = narrow.Contains(c) ? c.MinWidth : rest * Math.Max(1, c.Width) / sum;
                         int span = c.AutoFillDown ? lines - c.RowIndex : Math.Max(1, c.RowCount);
                         cells.Add(new CellBox { Column = c, Bounds = new Rectangle(cx, record.Y + c.RowIndex * lh, cw, span * lh) });
                         cx += cw;
