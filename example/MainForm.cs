@@ -38,7 +38,10 @@ namespace GridCtrlDev.Example
             ProcessTask.SetNesting(Nesting);
             ProcessTask.bindSrc(ProcessTask.TaskType.ProgressTask);
 
-            var panels = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3, RowCount = 2 };
+            // GridPart and GridSheet lay their grid out at its designed (side-panel) height, which is
+            // more than half the window: the panels scroll rather than cut their rows off.
+            var panels = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3, RowCount = 2, AutoScroll = true,
+                AutoScrollMinSize = new Size(0, 2 * (Math.Max(GridPart.Height, GridSheet.Height) + GridPart.Margin.Vertical)) };
             for (int i = 0; i < 3; i++) panels.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.3F));
             for (int i = 0; i < 2; i++) panels.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
             foreach (Control c in new Control[] { Ver, Hor, GridPart, GridSheet, TaskModule, ProcessTask })
