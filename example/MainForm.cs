@@ -38,6 +38,8 @@ namespace GridCtrlDev.Example
             TaskModule.bindSrc(TaskModule.TaskType.ProgressTask);
             ProcessTask.SetNesting(Nesting);
             ProcessTask.bindSrc(ProcessTask.TaskType.ProgressTask);
+            // The host applies its nest-function setting once the panels are joined.
+            Nesting.myParam.EnableNest(Nesting.myParam.EnableNestFunc);
 
             // GridPart and GridSheet lay their grid out at its designed (side-panel) height, which is
             // more than half the window: the panels scroll rather than cut their rows off.

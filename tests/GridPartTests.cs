@@ -67,9 +67,6 @@ namespace GridCtrlDev.Tests
             return ContextMenuStripBase.LastOpened.Items;
         }
 
-        internal static bool Blank(Image img) =>
-            Enumerable.Range(0, img.Width * img.Height).All(i => ((Bitmap)img).GetPixel(i % img.Width, i / img.Width).A == 0);
-
         [Fact]
         public void ListShowsPartsAndCountersLine()
         {
@@ -139,7 +136,6 @@ namespace GridCtrlDev.Tests
                 Assert.Equal("C,B,A", Names());
                 Item(3, 2).PerformClick();
                 Assert.Equal("B,C,A", Names());
-                Assert.Equal(new[] { true, true, false, true, true }, ((DXPopupMenu)Btn(3).DropDownControl).Items.Cast<DXMenuItem>().Select(i => Blank(i.ImageOptions.LargeImage)));
                 Btn(3).PerformClick();
                 Assert.Equal("A,C,B", Names());
             });

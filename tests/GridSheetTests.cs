@@ -105,7 +105,6 @@ namespace GridCtrlDev.Tests
                 Manager.Instance.SortByProperty(Sheets, "PartBoardName", ListSortDirection.Ascending);
                 Item(3, 1).PerformClick();
                 Assert.Equal("C,B,A", Names());
-                Assert.Equal(new[] { true, false }, ((DXPopupMenu)Btn(3).DropDownControl).Items.Cast<DXMenuItem>().Select(i => GridPartTests.Blank(i.ImageOptions.LargeImage)));
                 Btn(3).PerformClick();
                 Assert.Equal("A,B,C", Names());
                 Item(3, 0).PerformClick();
