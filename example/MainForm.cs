@@ -65,7 +65,7 @@ namespace GridCtrlDev.Example
                 B("Clear", TaskModule.Clear), B("Switch next", TaskModule.SwitchToNext), B("Processed", TaskModule.ProcessedCur),
                 B("Save schedule", () => TaskModule.SaveTaskSchedule()),
                 B("Save zip", () => { var f = MH.GetSaveFileDlgStr("Save zip", "zip|*.zip", true); if (f != "") TaskModule.SaveTaskSchedule(f); }),
-                B("Load schedule", () => TaskModule.LoadSelectTaskSchedule(MH.GetOpenFileDlgStr("Load schedule", "zip|*.zip|*.*|*.*", true, false).FirstOrDefault())),
+                B("Load schedule", () => { var f = MH.GetOpenFileDlgStr("Load schedule", "zip|*.zip|*.*|*.*", true, false).FirstOrDefault(); if (f != null) TaskModule.LoadSelectTaskSchedule(f); }),
                 B("Save drawing", TaskModule.SaveCurNsp), B("Exit task", TaskModule.Exit)));
             Controls.Add(Bar("Host",
                 B("Import parts", Ver.ImportParts),
