@@ -20,6 +20,7 @@ namespace GridCtrlDev
             var re = (myFormMPN.ShowDialog() == DialogResult.OK);
             mdfyStrategy = myFormMPN.mdfyStrategy;
             nElement = myFormMPN.nElement;
+            myFormMPN.Dispose();
             return re;
         }
         internal static void ModifyNestComInfosNo(this IMdfNo mdfNo, IEnumerable<NestComInfos> nestParts, MdfyNumSty mdfyStrategy, int nElement)

@@ -669,7 +669,8 @@ namespace GridCtrlDev
                 contextMenuStripBase
                     .ShowOrHideItem("删除", idx > -1 && idx < emptySrc.Count )
                     .ShowOrHideItem("清除全部结果", emptySrc.Count > 0 )
-                    .ShowOrHideItem("另存为文件", emptySrc.Count > 0)
+                    .ShowOrHideItem("另存为文件", emptySrc.Count > 0 && EnableFunc)
+                    .ShowOrHideItem("导入", EnableFunc)
                     .ShowOrHideItem("向前移动", idx >= 1)
                     .ShowOrHideItem("移动到最前", idx >= 1)
                     .ShowOrHideItem("向后移动", idx >= 0 &&

@@ -59,6 +59,7 @@ namespace GridCtrlDev
             Nesting.myParam.ChangeLanguageEventHandler += switchLanguage;
             // Apply the current language at once instead of waiting for the next change.
             switchLanguage(null, "");
+            bindEvent();
         }
         public event Action<int> CurShowIndexChanged;
         Boolean _enableCheckBox = false;
@@ -136,13 +137,14 @@ namespace GridCtrlDev
                     }
                     break;
             }
+            bindSources.ListChanged -= this.ProgressTask_ListChanged;
             gridControlProcessTask.DataSource = null;
             gridControlProcessTask.DataSource = bindSrc;
 
             // Same order as in InitalGrid: bindSources now returns the list just bound.
             bindSources.ListChanged -= this.ProgressTask_ListChanged;
             bindSources.ListChanged += this.ProgressTask_ListChanged;
-            // CoilPartPreSet is wired only when Nesting is already set and the coil list is bound.
+            // CoilPartPreSet is wired while the coil list is bound and Nesting is set.
             bindEvent();
 
         }
@@ -151,9 +153,9 @@ namespace GridCtrlDev
         {
             if (Nesting != null)
             {
+                CoilPartPreSet -= Nesting.CoilPartPreSet;
                 if (SrcSerials == TaskType.CoilTask)
                 {
-                    CoilPartPreSet -= Nesting.CoilPartPreSet;
                     CoilPartPreSet += Nesting.CoilPartPreSet;
                 }
             }
@@ -175,8 +177,10 @@ namespace GridCtrlDev
         }
         protected override void OnHandleDestroyed(EventArgs e)
         {
-            // Detach from the list currently bound so it no longer calls back into this control.
+            // Detach from the list currently bound and from language changes, so neither calls
+            // back into this control.
             bindSources.ListChanged -= this.ProgressTask_ListChanged;
+            Nesting.myParam.ChangeLanguageEventHandler -= switchLanguage;
             base.OnHandleDestroyed(e);
         }
         private void ProgressTask_ListChanged(object sender, ListChangedEventArgs e)

@@ -233,6 +233,7 @@ namespace GridCtrlDev
             this.bandedGridColSize.Name = "bandedGridColSize";
             this.bandedGridColSize.OptionsColumn.AllowEdit = false;
             this.bandedGridColSize.RowIndex = 3;
+            this.bandedGridColSize.Visible = true;
             this.bandedGridColSize.Width = 223;
             // 
             // colAdvPlateSize

@@ -617,10 +617,11 @@ namespace GridCtrlDev
             var tmpPath = Path.Combine(dir, "TmpTask.emptm");
             File.Copy(zipPath, tmpPath, true);
             // The old schedule XML and item folder are removed before extraction, so no file of
-            // the previous schedule remains beside the new one.
+            // the previous schedule remains beside the new one. The zip is read from its copy,
+            // as it may lie in the item folder.
             if (File.Exists(TaskScheduleXmlPath)) File.Delete(TaskScheduleXmlPath);
             if (Directory.Exists(itemDir)) Directory.Delete(itemDir, true);
-            using (var zipFile = new Ionic.Zip.ZipFile(zipPath, new System.Text.UTF8Encoding(false)))
+            using (var zipFile = new Ionic.Zip.ZipFile(tmpPath, new System.Text.UTF8Encoding(false)))
             {
                 foreach (var entry in zipFile)
                 {
@@ -629,6 +630,7 @@ namespace GridCtrlDev
                     entry.Extract(dir, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
                 }
             }
+            File.Delete(tmpPath);
         }
         /// <summary>
         /// 保存到Task Schedule.xml文件

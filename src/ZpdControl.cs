@@ -63,6 +63,7 @@ namespace GridCtrlDev
             emcam2.Nesting.myParam.KeepOriginalClrForPly = uIStyle != UIStyle.Dark;
             UIStyleRelates.GetBackForeClr(uIStyle,out var back, out var fore);
             BackColor = back;
+            ForeColor = fore;
             (partSheetDetails1.TabCtrl as PSTableVer)?.SetUIStyle(uIStyle);
         }
         public void Report(CtrlSenior.EReportType eReportType = CtrlSenior.EReportType.ReportNest) { Nesting?.Report(eReportType); }

@@ -259,6 +259,10 @@ namespace GridCtrlDev.Tests
                 var drag = new Nesting.DragItem { BindingList = Parts, DragIndex = 0 };
                 Grid.PerformDragDrop(new DragEventArgs(new DataObject(drag), 0, to.X, to.Y, DragDropEffects.Move, DragDropEffects.Move));
                 Assert.Equal("B,C,A,D", Names());
+                // Bound again, as the host may: the drop still moves the part once.
+                Panel.SetNesting(fx.Form.Nesting);
+                Grid.PerformDragDrop(new DragEventArgs(new DataObject(drag), 0, to.X, to.Y, DragDropEffects.Move, DragDropEffects.Move));
+                Assert.Equal("C,A,B,D", Names());
             });
         }
 

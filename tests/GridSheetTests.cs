@@ -161,6 +161,22 @@ namespace GridCtrlDev.Tests
         }
 
         [Fact]
+        public void BindingAgainKeepsOneStockReturnAndLeavesTheBlankSheetList()
+        {
+            fx.Run(() =>
+            {
+                Panel.SetNesting(fx.Form.Nesting, false);
+                Panel.SetNesting(fx.Form.Nesting);
+                fx.Form.Nesting.AddStandSheet();
+                var a = new NestPart { PartBoardName = "a", TotalNum = 10, ProcessedNum = 4 };
+                Manager.Instance.PartInfoList.Add(a);
+                Sheet("S1", placed: new xPart("a") { Guid = a.Guid }); Sheet("S2");
+                ExampleFixture.RightClickMenu(Grid, 0, "删除");
+                Assert.Equal(("S2", 3u), (Names(), a.ProcessedNum));
+            });
+        }
+
+        [Fact]
         public void MenuDeletesTickedThenClearsAllAndResetsStock()
         {
             fx.Run(() =>

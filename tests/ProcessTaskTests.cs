@@ -84,6 +84,20 @@ namespace GridCtrlDev.Tests
         }
 
         [Fact]
+        public void HostAddsToTheProcessListWhileTheCoilListIsShown()
+        {
+            fx.Run(() =>
+            {
+                Click("Process/coil list");
+                try { Manager.Instance.ProgressTask.Add(new NestPartBoard { PartBoardName = "P" }); }
+                finally { Click("Process/coil list"); }
+                AddBoards("A");
+                Assert.Equal("P,A.nc", Names());
+                Assert.Same(Pt, Pt.bindSources[1].BindCtrl);
+            });
+        }
+
+        [Fact]
         public void AddRefusesListedBoardsAndGivesErrorCodes()
         {
             fx.Run(() =>

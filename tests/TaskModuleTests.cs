@@ -258,6 +258,23 @@ namespace GridCtrlDev.Tests
         }
 
         [Fact]
+        public void ZipSavedInTheTaskFolderLoadsBack()
+        {
+            fx.Run(() =>
+            {
+                AddTasks("A");
+                var zip = Path.Combine(ItemDir, "inside.zip");
+                fx.AnswerFileDialog(zip);
+                Click("Save zip");
+                fx.AnswerFileDialog(zip);
+                Click("Load schedule");
+                Assert.Equal("A,A", Names());
+                Assert.Equal(Listed().Distinct(), Files());
+                Assert.False(File.Exists(Path.Combine(fx.TaskDir, "TmpTask.emptm")));
+            });
+        }
+
+        [Fact]
         public void SaveDrawingWritesTheShownTaskBack()
         {
             fx.Run(() =>

@@ -539,7 +539,7 @@ namespace GridCtrlDev.Tests
                 try
                 {
                     var info = Find<TextBox>("textBoxInfos");
-                    Assert.Equal((Color.Black, Color.WhiteSmoke, Color.Black), (info.BackColor, info.ForeColor, fx.Form.Ver.BackColor));
+                    Assert.Equal((Color.Black, Color.WhiteSmoke, Color.Black, Color.WhiteSmoke), (info.BackColor, info.ForeColor, fx.Form.Ver.BackColor, fx.Form.Ver.ForeColor));
                     Assert.NotSame(image, Parts[0].PartImageBoard);
                     Assert.False(Nesting.myParam.KeepOriginalClrForPly);
                 }

@@ -375,7 +375,7 @@ namespace PartSheetDetails
 
         private void right_Casing_Editlk_Click(object sender, EventArgs e)
         {
-            this.CtrlSenior?.Nesting.Document.ShowModel.SetShowModel(SheetSources.ElementAtOrDefault(RightPartIndex)
+            this.CtrlSenior?.Nesting.Document.ShowModel.SetShowModel(PartSources.ElementAtOrDefault(RightPartIndex)
                 , eShowModel.SinglePartBoard);
         }
 

@@ -112,6 +112,7 @@ namespace GridCtrlDev.Ver2
         /// </summary>
         private void uiIniFLP()
         {
+            foreach (var old in flowLayoutPanel1.Controls.OfType<Control>().ToList()) old.Dispose();
             flowLayoutPanel1.Controls.Clear();
             var h = flowLayoutPanel1.Size.Height;
             Padding padding = new Padding(2, 1, 1, 1);
@@ -288,6 +289,7 @@ namespace GridCtrlDev.Ver2
             bnd12.Click += (_, e) => { Nesting.Document.ShowModel.SetShowModel(); };
 
             if (components == null) components = new System.ComponentModel.Container();
+            foreach (var old in components.Components.OfType<ToolTip>().ToList()) old.Dispose();
             ToolTip toolTip = new ToolTip(components);
             toolTip.SetToolTip(bnd, LanguageManager.Instance.GetTranslatedText("PublicDataManager.导入"));
             toolTip.SetToolTip(bnd3, LanguageManager.Instance.GetTranslatedText("PublicDataManager.删除选中零件"));
@@ -331,27 +333,23 @@ namespace GridCtrlDev.Ver2
                     Nesting.Document.ShowModel.SetShowModel();
             });
 
-            // Every list change refreshes the counters and the delete button; an added part is
-            // tied to this control and the grid scrolls to the last row.
-            Src.ListChanged += (_, e1) =>
-            {
-                refreshInfos();
-                SetEnableBtnDropDele();
-                if (e1.ListChangedType == ListChangedType.ItemAdded)
-                {
-                    Src[e1.NewIndex].BindCtrl = this;
-                    View.MoveLastVisible();
-                }
-            };
+            // Removed before they are added, so calling SetNesting again does not register them
+            // twice.
+            Src.ListChanged -= Src_ListChanged;
+            Src.ListChanged += Src_ListChanged;
 
             View.SelectionChanged += (s, e) => SetEnableBtnDropDele();
 
+            View.MouseDown -= ClnView_MouseDown;
             View.MouseDown += ClnView_MouseDown;
+            View.MouseMove -= ClnView_MouseMove;
             View.MouseMove += ClnView_MouseMove;
+            View.DoubleClick -= ClnView_DoubleClick;
             View.DoubleClick += ClnView_DoubleClick;
 
             var func = new MyDevLayoutViewCustomerHelper();
-            func.DragDropSort(gridControlPart);
+            // DragDropSort turns AllowDrop on, so a later call does not hook the drop again.
+            if (!gridControlPart.AllowDrop) func.DragDropSort(gridControlPart);
             // Marks the name cell of the part currently being shown; the row handle is mapped to a
             // list index because sorting makes them differ.
             func.SpecialShowCell(View, e => View.Columns["PartBoardName"] == e.Column &&
@@ -385,13 +383,30 @@ namespace GridCtrlDev.Ver2
         }
 
         /// <summary>
-        /// Detaches from Nesting events so a destroyed panel is no longer called back.
+        /// Every list change refreshes the counters and the delete button; an added part is tied
+        /// to this control and the grid scrolls to the last row.
+        /// </summary>
+        private void Src_ListChanged(object sender, ListChangedEventArgs e1)
+        {
+            refreshInfos();
+            SetEnableBtnDropDele();
+            if (e1.ListChangedType == ListChangedType.ItemAdded)
+            {
+                Src[e1.NewIndex].BindCtrl = this;
+                View.MoveLastVisible();
+            }
+        }
+
+        /// <summary>
+        /// Detaches from Nesting events and the part list so a destroyed panel is no longer called
+        /// back.
         /// </summary>
         protected override void OnHandleDestroyed(EventArgs e)
         {
             #region 解除绑定事件
 
             if (Nesting != null) Nesting.ForceRefreshTableEvent -= ClvRefreshData;
+            if (Src != null) Src.ListChanged -= Src_ListChanged;
 
             #endregion
 

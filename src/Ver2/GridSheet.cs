@@ -68,6 +68,12 @@ namespace GridCtrlDev.Ver2
         private bool bindNestNPB { get; set; }
         public void SetNesting(Nesting nesting, bool bindNestNPB = true)
         {
+            // The list bound so far lets go of this panel before a list is bound again.
+            if (Src != null)
+            {
+                Src.DeleteIndexEvent -= Src_DeleteIndexEvent;
+                Src.ListChanged -= Src_ListChanged;
+            }
             Nesting = nesting;
             this.bindNestNPB = bindNestNPB;
             if (this.bindNestNPB)
@@ -100,6 +106,7 @@ namespace GridCtrlDev.Ver2
         /// </summary>
         private void uiIniFLP()
         {
+            foreach (var old in flowLayoutPanel1.Controls.OfType<Control>().ToList()) old.Dispose();
             flowLayoutPanel1.Controls.Clear();
             int heigt = flowLayoutPanel1.Size.Height;
             var margin = new System.Windows.Forms.Padding(2, 1, 1, 1);
@@ -233,6 +240,7 @@ namespace GridCtrlDev.Ver2
             #region 注册提示信息
             // The ToolTip is owned by components so it is disposed with this control.
             if (components == null) components = new System.ComponentModel.Container();
+            foreach (var old in components.Components.OfType<ToolTip>().ToList()) old.Dispose();
             ToolTip toolTip = new ToolTip(components);
             toolTip.SetToolTip(btnDropAdd, LanguageManager.Instance.GetTranslatedText("PublicDataManager.导入"));
             toolTip.SetToolTip(btnDeleB, LanguageManager.Instance.GetTranslatedText("PublicDataManager.删除选中零件"));
@@ -248,7 +256,8 @@ namespace GridCtrlDev.Ver2
         private void UIInit()
         {
             var clv = new MyDevLayoutViewCustomerHelper();
-            clv.DragDropSort(gridControlSheet);
+            // DragDropSort turns AllowDrop on, so a later call does not hook the drop again.
+            if (!gridControlSheet.AllowDrop) clv.DragDropSort(gridControlSheet);
             //专门绘制显示列单元信息
             clv.SpecialShowCell(View, e =>
                 Nesting.Document.ShowModel.eShowModel == eShowModel.ShowOne
@@ -274,49 +283,25 @@ namespace GridCtrlDev.Ver2
             advBandedGridViewSheet.RowSeparatorHeight = 2;
 
             //删除时更新
-            View.RowDeleting += (s, e) =>
-            {
-                // Reads the row by ListSourceIndex before removal; if this sheet is the one being
-                // shown alone, the show mode is reset.
-                this.ClvRowDeleting<NestPartBoard>(s, e, x =>
-                {
-                    if (Nesting.Document.ShowModel.IsCurShowThs(x.Guid)) Nesting.Document.ShowModel.SetShowModel();
-                });
-                // Runs in RowDeleting, while the row is still in the list, so the sheet's parts
-                // can still be read before it is removed.
-                DeleteOneNestSheet(e.Row as NestPartBoard);
-            };
+            // Removed before it is added, so calling SetNesting again does not return the stock
+            // twice.
+            View.RowDeleting -= View_RowDeleting;
+            View.RowDeleting += View_RowDeleting;
             View.RowDeleted += (s, e) =>
             {
                 // After a delete, an empty list resets all stock (see clearSheetEx).
                 clearSheetEx();
             };
             //删除所有
-            Src.DeleteIndexEvent += (n) =>
-            {
-                // Indexes outside the list are ignored, so a stale index cannot throw.
-                if (Src.Count <= n || n < 0) return;
-                DeleteOneNestSheet(Src[n]);
-            };
+            Src.DeleteIndexEvent += Src_DeleteIndexEvent;
 
-            Src.ListChanged += (_, e1) =>
-            {
-                refreshInfos();
-                SetEnableBtnDropDele();
-                // New rows are pointed back at this control; only ItemAdded sets this, so rows
-                // present before binding are not touched here.
-                if (e1.ListChangedType == ListChangedType.ItemAdded)
-                    Src[e1.NewIndex].BindCtrl = this;
-                else if (e1.ListChangedType == ListChangedType.Reset)
-                {
-                    // A Reset may have emptied the list without row-delete events, so stock is
-                    // rebuilt here too.
-                    clearSheetEx();
-                }
-            };
+            Src.ListChanged += Src_ListChanged;
             //gridView
+            View.MouseDown -= ClnView_MouseDown;
             View.MouseDown += ClnView_MouseDown;
+            View.MouseMove -= ClnView_MouseMove;
             View.MouseMove += ClnView_MouseMove;
+            View.DoubleClick -= ClnView_DoubleClick;
             View.DoubleClick += ClnView_DoubleClick;
             // Unsubscribe first so calling SetNesting again does not register the handler twice.
             Nesting.myParam.ChangeLanguageEventHandler -= TranslateLanguage;
@@ -329,15 +314,53 @@ namespace GridCtrlDev.Ver2
                 Nesting.ForceRefreshTableEvent += ClvRefreshData;
             }
         }
+        private void View_RowDeleting(object sender, RowDeletingEventArgs e)
+        {
+            // Reads the row by ListSourceIndex before removal; if this sheet is the one being
+            // shown alone, the show mode is reset.
+            this.ClvRowDeleting<NestPartBoard>(sender, e, x =>
+            {
+                if (Nesting.Document.ShowModel.IsCurShowThs(x.Guid)) Nesting.Document.ShowModel.SetShowModel();
+            });
+            // Runs in RowDeleting, while the row is still in the list, so the sheet's parts
+            // can still be read before it is removed.
+            DeleteOneNestSheet(e.Row as NestPartBoard);
+        }
+        private void Src_DeleteIndexEvent(int n)
+        {
+            // Indexes outside the list are ignored, so a stale index cannot throw.
+            if (Src.Count <= n || n < 0) return;
+            DeleteOneNestSheet(Src[n]);
+        }
+        private void Src_ListChanged(object sender, ListChangedEventArgs e1)
+        {
+            refreshInfos();
+            SetEnableBtnDropDele();
+            // New rows are pointed back at this control; only ItemAdded sets this, so rows
+            // present before binding are not touched here.
+            if (e1.ListChangedType == ListChangedType.ItemAdded)
+                Src[e1.NewIndex].BindCtrl = this;
+            else if (e1.ListChangedType == ListChangedType.Reset)
+            {
+                // A Reset may have emptied the list without row-delete events, so stock is
+                // rebuilt here too.
+                clearSheetEx();
+            }
+        }
         /// <summary>
-        /// Detaches from Nesting so its events no longer call into this control once the handle is
-        /// gone.
+        /// Detaches from Nesting and from the shared list so their events no longer call into this
+        /// control once the handle is gone.
         /// </summary>
         protected override void OnHandleDestroyed(EventArgs e)
         {
             if (Nesting != null)
             {
                 Nesting.ForceRefreshTableEvent -= ClvRefreshData;
+            }
+            if (Src != null)
+            {
+                Src.DeleteIndexEvent -= Src_DeleteIndexEvent;
+                Src.ListChanged -= Src_ListChanged;
             }
             Nesting.myParam.ChangeLanguageEventHandler -= TranslateLanguage;
             base.OnHandleDestroyed(e);
