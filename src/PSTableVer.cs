@@ -254,37 +254,37 @@ namespace GridCtrlDev
             SheetView.MouseMove += ClnView_MouseMove;
             SheetView.DoubleClick += ClnView_DoubleClick;
             // 辅助
-            var ttt = new MyDevLayoutViewCustomerHelper(); 
-            ttt.DragDropSort(gridControlSheet);
+            var helper = new MyDevLayoutViewCustomerHelper();
+            helper.DragDropSort(gridControlSheet);
 
-            ttt.DragDropSort(gridControlEmpty);
+            helper.DragDropSort(gridControlEmpty);
 
-            ttt.DragDropSort(gridControlPart);
+            helper.DragDropSort(gridControlPart);
 
             // The name cell of the row currently on show is drawn specially: parts only in
             // eNestResult mode, blank and nested sheets only in eNestDetail mode.
             // GetDataSourceRowIndex turns the row handle into a list index.
-            ttt.SpecialShowCell(PartView, e => CtrlSenior.Nesting.Document.ShowModel.eShowModel == eShowModel.eNestResult &&
+            helper.SpecialShowCell(PartView, e => CtrlSenior.Nesting.Document.ShowModel.eShowModel == eShowModel.eNestResult &&
                                                 PartView.Columns[colAdvPartName.FieldName] == e.Column &&     
                                                 CtrlSenior.Nesting.Document.ShowModel.IsCurShowThs(PartSources[PartView.GetDataSourceRowIndex(e.RowHandle)].Guid));
 
-            ttt.SpecialShowCell(EmptyView, e => CtrlSenior.Nesting.Document.ShowModel.eShowModel == eShowModel.eNestDetail &&
+            helper.SpecialShowCell(EmptyView, e => CtrlSenior.Nesting.Document.ShowModel.eShowModel == eShowModel.eNestDetail &&
                         EmptyView.Columns[colAdvEmptyName.FieldName] == e.Column &&
                         CtrlSenior.Nesting.Document.ShowModel.IsCurShowThs(EmptySheetSources[EmptyView.GetDataSourceRowIndex(e.RowHandle)].Guid_00));
 
-            ttt.SpecialShowCell(SheetView, e => CtrlSenior.Nesting.Document.ShowModel.eShowModel == eShowModel.eNestDetail &&
+            helper.SpecialShowCell(SheetView, e => CtrlSenior.Nesting.Document.ShowModel.eShowModel == eShowModel.eNestDetail &&
                         SheetView.Columns[colAdvSheetName.FieldName] == e.Column &&
                         CtrlSenior.Nesting.Document.ShowModel.IsCurShowThs(SheetSources[SheetView.GetDataSourceRowIndex(e.RowHandle)].Guid));
 
             // ".##" has no zero placeholders, so 1250.456 by 2500 shows "1250.46 * 2500" and 0.5
             // shows ".5".
-            ttt.UnboundCell<NestPart>(PartView, colAdvPartSize, it => it.PartBoardWidth.ToString(".##") + " * " + it.PartBoardLength.ToString(".##"));
+            helper.UnboundCell<NestPart>(PartView, colAdvPartSize, it => it.PartBoardWidth.ToString(".##") + " * " + it.PartBoardLength.ToString(".##"));
             // Fixed separator between the remaining count and the total.
-            ttt.UnboundCell<NestPart>(advBandedGridViewPart, colAdvPartSplit, it => "/");
-            ttt.UnboundCell<NestPartBoard>(EmptyView, colAdvEmptySize, it => it.PartBoardWidth.ToString(".##") + " * " + it.PartBoardLength.ToString(".##"));
-            ttt.UnboundCell<NestPartBoard>(EmptyView, colAdvEmptySplit, it => "/");
-            ttt.UnboundCell<NestPartBoard>(SheetView, colAdvSheetSize, it => it.PartBoardWidth.ToString(".##") + " * " + it.PartBoardLength.ToString(".##"));
-            ttt.UnboundCell<NestPartBoard>(SheetView, colAdvSheetSplit, it => "/");
+            helper.UnboundCell<NestPart>(advBandedGridViewPart, colAdvPartSplit, it => "/");
+            helper.UnboundCell<NestPartBoard>(EmptyView, colAdvEmptySize, it => it.PartBoardWidth.ToString(".##") + " * " + it.PartBoardLength.ToString(".##"));
+            helper.UnboundCell<NestPartBoard>(EmptyView, colAdvEmptySplit, it => "/");
+            helper.UnboundCell<NestPartBoard>(SheetView, colAdvSheetSize, it => it.PartBoardWidth.ToString(".##") + " * " + it.PartBoardLength.ToString(".##"));
+            helper.UnboundCell<NestPartBoard>(SheetView, colAdvSheetSplit, it => "/");
 
             // applySort ignores any key that is not a public property name of T, matched exactly
             // and case-sensitively.
@@ -318,8 +318,8 @@ namespace GridCtrlDev
         /// </summary>
         private void ClvRowDeleting<T>(object sender, DevExpress.Data.RowDeletingEventArgs e, System.Action<T> act) where T : class
         {
-            var si = (sender as DevExpress.XtraGrid.Views.Base.ColumnView).GridControl.DataSource as IBindingList;
-            act?.Invoke(si[e.ListSourceIndex] as T);
+            var list = (sender as DevExpress.XtraGrid.Views.Base.ColumnView).GridControl.DataSource as IBindingList;
+            act?.Invoke(list[e.ListSourceIndex] as T);
         }
 
 
@@ -331,43 +331,30 @@ namespace GridCtrlDev
             var nestedInfos = new Dictionary<Guid, int>();
             foreach (var item in delSheet.BasePartBoard.Shapes.OfType<xPart>())
             {
+                // A part with a non-empty Guid is counted under that Guid. A part with an
+                // empty Guid is counted through its EdgeGuids instead, and only when it is a
+                // Common part.
+                if (!Guid.Empty.Equals(item.Guid))
                 {
-                    // A part with a non-empty Guid is counted under that Guid. A part with an
-                    // empty Guid is counted through its EdgeGuids instead, and only when it is a
-                    // Common part.
-                    var kk = Guid.Empty;
-                    if (!kk.Equals(item.Guid))
+                    if (!nestedInfos.ContainsKey(item.Guid))
+                        nestedInfos.Add(item.Guid, 1);
+                    else
+                        nestedInfos[item.Guid]++;
+                }
+                else if (item.PartType == (int)PartType.Common)
+                {
+                    // A null EdgeGuids adds nothing, and empty Guids inside it are skipped.
+                    // The same Guid seen twice counts 2.
+                    if (item.EdgeGuids != null)
                     {
-                        var x = item.Guid;
-
-                        if (!kk.Equals(x))
+                        foreach (var edgeGuid in item.EdgeGuids)
                         {
-                            if (!nestedInfos.ContainsKey(x))
-                                nestedInfos.Add(x, 1);
-                            else
-                                nestedInfos[x]++;
-                        }
-                    }
-                    else if (item.PartType == (int)PartType.Common)
-                    {
-                        // A null EdgeGuids adds nothing, and empty Guids inside it are skipped.
-                        // The same Guid seen twice counts 2.
-                        if (item.EdgeGuids != null)
-                        {
-                            foreach (var edgeGuid in item.EdgeGuids)
+                            if (!Guid.Empty.Equals(edgeGuid))
                             {
-                                var aa = Guid.Empty;
-                                if (!aa.Equals(edgeGuid))
-                                {
-                                    var x = edgeGuid;
-                                    if (!aa.Equals(x))
-                                    {
-                                        if (!nestedInfos.ContainsKey(x))
-                                            nestedInfos.Add(x, 1);
-                                        else
-                                            nestedInfos[x]++;
-                                    }
-                                }
+                                if (!nestedInfos.ContainsKey(edgeGuid))
+                                    nestedInfos.Add(edgeGuid, 1);
+                                else
+                                    nestedInfos[edgeGuid]++;
                             }
                         }
                     }
@@ -383,7 +370,7 @@ namespace GridCtrlDev
                     continue;
                 }
 
-                foundPart.SurplusNum += (uint)item.Value * (uint)delSheet.SurplusNum;
+                foundPart.SurplusNum += (uint)item.Value * delSheet.SurplusNum;
             }
             // Blank sheets are matched on Guid_00, not Guid, here and in the delete and highlight
             // handlers.
@@ -391,7 +378,7 @@ namespace GridCtrlDev
             if (foundEmpty != null)
             {
                 // The uint subtraction expects ProcessedNum to be at least delSheet.SurplusNum.
-                foundEmpty.ProcessedNum -= (uint)delSheet.SurplusNum;
+                foundEmpty.ProcessedNum -= delSheet.SurplusNum;
             }
         }
 
@@ -513,38 +500,38 @@ namespace GridCtrlDev
                     }
                 )
                 .RegisterItem("保存未排样零件", LanguageManager.Instance.GetTranslatedText("PublicDataManager.保存未排样零件"), null, (_, e1) => {
-                    var g_2 = partSrc.Where(g => g.SurplusNum != 0);
+                    var parts = partSrc.Where(g => g.SurplusNum != 0);
                     // With no part left to nest, no dialog opens and nothing is saved.
-                    if (g_2.Count() == 0) return;
+                    if (parts.Count() == 0) return;
                     var file = MH.GetSaveFileDlgStr(LanguageManager.Instance.GetTranslatedText("PublicDataManager.保存零件"), LanguageManager.Instance.GetTranslatedText("PublicDataManager.零件") + "(*.nsp)|*.nsp", true);
                     if (!string.IsNullOrEmpty(file))
-                        CtrlSenior?.Nesting.SaveNsp(file, g_2.Select(b => b.Convert2IOShape()));
+                        CtrlSenior?.Nesting.SaveNsp(file, parts.Select(b => b.Convert2IOShape()));
                 })
                 ;
-                var s_4 = new ToolStripMenuItem { Name = "修改零件数", Text = LanguageManager.Instance.GetTranslatedText("PublicDataManager.修改零件数") };
+                var modifyCountItem = new ToolStripMenuItem { Name = "修改零件数", Text = LanguageManager.Instance.GetTranslatedText("PublicDataManager.修改零件数") };
                 contextMenuStripBase.RegisterSubItem(
-                    s_4, "当前零件", LanguageManager.Instance.GetTranslatedText("PublicDataManager.当前零件"), null, idx >= 0,
+                    modifyCountItem, "当前零件", LanguageManager.Instance.GetTranslatedText("PublicDataManager.当前零件"), null, idx >= 0,
                     (_, e1) => {
                         // The count change is applied only when the dialog returns true.
-                        if (IMdfNoExtend.ModifyNestComInfosNoDialog(this, out MdfyNumSty mns, out int maxN))
-                            IMdfNoExtend.ModifyNestComInfosNo(this, new List<NestPart> { partSrc[idx] }, mns, maxN);
+                        if (IMdfNoExtend.ModifyNestComInfosNoDialog(this, out MdfyNumSty sty, out int num))
+                            IMdfNoExtend.ModifyNestComInfosNo(this, new List<NestPart> { partSrc[idx] }, sty, num);
                     });
                 contextMenuStripBase.RegisterSubItem(
-                    s_4, "勾选零件", LanguageManager.Instance.GetTranslatedText("PublicDataManager.勾选零件"), null, partSrc.Any(a => a.Selected),
+                    modifyCountItem, "勾选零件", LanguageManager.Instance.GetTranslatedText("PublicDataManager.勾选零件"), null, partSrc.Any(a => a.Selected),
                     (_, e1) => {
-                        if (IMdfNoExtend.ModifyNestComInfosNoDialog(this, out var mns, out int maxN))
-                            IMdfNoExtend.ModifyNestComInfosNo(this, partSrc.Where(e => e.Selected), mns, maxN);
+                        if (IMdfNoExtend.ModifyNestComInfosNoDialog(this, out var sty, out int num))
+                            IMdfNoExtend.ModifyNestComInfosNo(this, partSrc.Where(e => e.Selected), sty, num);
                     });
 
                 contextMenuStripBase.RegisterSubItem(
-                   s_4, "所有零件", LanguageManager.Instance.GetTranslatedText("PublicDataManager.所有零件"), null, 
+                   modifyCountItem, "所有零件", LanguageManager.Instance.GetTranslatedText("PublicDataManager.所有零件"), null, 
                    (_, e1) => {
-                        if (IMdfNoExtend.ModifyNestComInfosNoDialog(this, out var mns, out int maxN))
-                            IMdfNoExtend.ModifyNestComInfosNo(this, partSrc, mns, maxN);
+                        if (IMdfNoExtend.ModifyNestComInfosNoDialog(this, out var sty, out int num))
+                            IMdfNoExtend.ModifyNestComInfosNo(this, partSrc, sty, num);
                     });
 
                 // Added after its sub-items so the submenu is complete when registered.
-                contextMenuStripBase.RegisterItem(s_4);
+                contextMenuStripBase.RegisterItem(modifyCountItem);
 
                 contextMenuStripBase
                     .ShowOrHideItem("仅删除此零件", EnableFunc && 
@@ -585,17 +572,17 @@ namespace GridCtrlDev
                         }
                     })
                     .RegisterItem("清空已加工数量", LanguageManager.Instance.GetTranslatedText("PublicDataManager.清空已加工数量"), null, (_, e1) => {
-                        var rt = sheetSrc.ElementAtOrDefault(idx);
-                        if (rt != null)
+                        var sheet = sheetSrc.ElementAtOrDefault(idx);
+                        if (sheet != null)
                         {
-                            rt.ProcessedNum = 0;
+                            sheet.ProcessedNum = 0;
                         }
                     })
                     .RegisterItem("向前移动", LanguageManager.Instance.GetTranslatedText("PublicDataManager.向前移动"), null, (_, e1) => {
                         // Clamped to the list bounds. From idx 3 this swaps rows 2 and 3; the item
                         // is hidden for idx below 1.
-                        var i1= MH.LimitToRange(idx-1, 0, sheetSrc.Count-1);
-                        this.Swap(i1, idx);
+                        var prevIdx= MH.LimitToRange(idx-1, 0, sheetSrc.Count-1);
+                        this.Swap(prevIdx, idx);
                     })
                     .RegisterItem("移动到最前", LanguageManager.Instance.GetTranslatedText("PublicDataManager.移动到最前"), null, (_, e1) => {
 
@@ -604,8 +591,8 @@ namespace GridCtrlDev
                     })
                     .RegisterItem("向后移动", LanguageManager.Instance.GetTranslatedText("PublicDataManager.向后移动"), null, (_, e1) => {
                         // Clamped at Count-1, and the item is hidden on the last row.
-                        var i1 = MH.LimitToRange(idx + 1, 0, sheetSrc.Count - 1);
-                        this.Swap(idx, i1);
+                        var nextIdx = MH.LimitToRange(idx + 1, 0, sheetSrc.Count - 1);
+                        this.Swap(idx, nextIdx);
                     })
                     .RegisterItem("移动到最后", LanguageManager.Instance.GetTranslatedText("PublicDataManager.移动到最后"), null, (_, e1) => {
 
@@ -648,8 +635,8 @@ namespace GridCtrlDev
                     }
                 })
                 .RegisterItem("向前移动", LanguageManager.Instance.GetTranslatedText("PublicDataManager.向前移动"), null, (_, e1) => {
-                        var i1 = MH.LimitToRange(idx-1, 0, emptySrc.Count-1);
-                        this.Swap(i1, idx);
+                        var prevIdx = MH.LimitToRange(idx-1, 0, emptySrc.Count-1);
+                        this.Swap(prevIdx, idx);
                     })
                 .RegisterItem("移动到最前", LanguageManager.Instance.GetTranslatedText("PublicDataManager.移动到最前"), null, (_, e1) => {
                     
@@ -657,8 +644,8 @@ namespace GridCtrlDev
                         
                     })
                 .RegisterItem("向后移动", LanguageManager.Instance.GetTranslatedText("PublicDataManager.向后移动"), null, (_, e1) =>  {
-                        var i1 = MH.LimitToRange(idx + 1, 0, emptySrc.Count-1);
-                        this.Swap(idx, i1);      
+                        var nextIdx = MH.LimitToRange(idx + 1, 0, emptySrc.Count-1);
+                        this.Swap(idx, nextIdx);      
                     })
                 .RegisterItem("移动到最后", LanguageManager.Instance.GetTranslatedText("PublicDataManager.移动到最后"), null, (_, e1) => { 
                     
@@ -700,9 +687,9 @@ namespace GridCtrlDev
             {
                 if (e.Clicks == 1)
                 {
-                    var t_3 = this.GetHitInfo2(sender as ColumnView, e.Location);
-                    if (t_3.Item2 != -1)
-                        downHitInfo = t_3.Item1;
+                    var hitInfo = this.GetHitInfo2(sender as ColumnView, e.Location);
+                    if (hitInfo.Item2 != -1)
+                        downHitInfo = hitInfo.Item1;
                 }
             }
             else if (e.Button == MouseButtons.Right)
@@ -710,10 +697,10 @@ namespace GridCtrlDev
                 if (e.Clicks == 1)
                 {
 
-                    var Xt = this.GetHitInfo2(sender as ColumnView, e.Location);
+                    var hitInfo = this.GetHitInfo2(sender as ColumnView, e.Location);
                     // The right-click menu needs both the source index and the row handle, see
                     // ShowRightContextMenu.
-                    this.ShowRightContextMenu(((sender as ColumnView)).GridControl, this.GetSrcIdx(Xt.Item1), Xt.Item2, e.Location);
+                    this.ShowRightContextMenu((sender as ColumnView).GridControl, this.GetSrcIdx(hitInfo.Item1), hitInfo.Item2, e.Location);
                 }
             }
         }
@@ -751,8 +738,7 @@ namespace GridCtrlDev
             if (e is MouseEventArgs eMouse && eMouse?.Button == MouseButtons.Left &&
                 sender is ColumnView clv)
             {
-                var rowSrc = this.GetSrcIdx(clv.CalcHitInfo(eMouse.Location));
-                var Idx = rowSrc;
+                var Idx = this.GetSrcIdx(clv.CalcHitInfo(eMouse.Location));
                 if (Idx < 0) return;
                 // NestPart
 
@@ -841,8 +827,8 @@ namespace GridCtrlDev
             // Item1 is the list and Item2 a source index. Lists not bound by this panel are
             // ignored.
             this.CtrlSenior.Nesting.Document.ShowModel.SwitchIBL += x => {
-                if (!dic_src_gc.TryGetValue( x.Item1, out var ccc)) return;
-                if (!(ccc.MainView is ColumnView clv)) return;
+                if (!dic_src_gc.TryGetValue( x.Item1, out var gridControl)) return;
+                if (!(gridControl.MainView is ColumnView clv)) return;
                 clv.RefreshRow(clv.GetRowHandle(x.Item2));
             };
             this.CtrlSenior.Nesting.RefreshList += RefreshListData;
@@ -894,8 +880,7 @@ namespace GridCtrlDev
         //※改※
         internal void ClvRefreshData(SetSeleTabCtrl n)
         {
-            var a = GetClv(n);
-            a?.RefreshData();
+            GetClv(n)?.RefreshData();
         }
         /// <summary>
         /// Source indices are turned into row handles first. No indices means no work.
@@ -903,9 +888,9 @@ namespace GridCtrlDev
         internal void ClvRefreshRow(SetSeleTabCtrl n, params int[] srcIdxs)
         {
             if (srcIdxs.Length == 0) return;
-            var a = GetClv(n);
-            if (a == null) return;
-            foreach (var h in srcIdxs) a.RefreshRow(a.GetRowHandle(h));
+            var clv = GetClv(n);
+            if (clv == null) return;
+            foreach (var h in srcIdxs) clv.RefreshRow(clv.GetRowHandle(h));
         }
 
         // ※改※
