@@ -108,7 +108,6 @@ namespace GridCtrlDev.Ver2
         {
             foreach (var old in flowLayoutPanel1.Controls.OfType<Control>().ToList()) old.Dispose();
             flowLayoutPanel1.Controls.Clear();
-            int heigt = flowLayoutPanel1.Size.Height;
             var margin = new System.Windows.Forms.Padding(2, 1, 1, 1);
             var lge = new Size(48, flowLayoutPanel1.Size.Height - flowLayoutPanel1.Padding.Vertical - margin.Vertical);
             var smal = new Size(38, flowLayoutPanel1.Size.Height - flowLayoutPanel1.Padding.Vertical - margin.Vertical);
@@ -255,19 +254,19 @@ namespace GridCtrlDev.Ver2
         }
         private void UIInit()
         {
-            var clv = new MyDevLayoutViewCustomerHelper();
+            var helper = new MyDevLayoutViewCustomerHelper();
             // DragDropSort turns AllowDrop on, so a later call does not hook the drop again.
-            if (!gridControlSheet.AllowDrop) clv.DragDropSort(gridControlSheet);
+            if (!gridControlSheet.AllowDrop) helper.DragDropSort(gridControlSheet);
             //专门绘制显示列单元信息
-            clv.SpecialShowCell(View, e =>
+            helper.SpecialShowCell(View, e =>
                 Nesting.Document.ShowModel.eShowModel == eShowModel.ShowOne
                 && View.Columns["PartBoardName"] == e.Column
                 && Nesting.Document.ShowModel.IsCurShowThs(Src[View.GetDataSourceRowIndex(e.RowHandle)].Guid)
             );
             // ".##" keeps up to two decimals with no forced digits: 1220.456 shows as "1220.46",
             // 0.5 as ".5".
-            clv.UnboundCell<NestPartBoard>(View, colAdvSheetSize, it => $"{it.PartBoardWidth.ToString(".##")} * {it.PartBoardLength.ToString(".##")}");
-            clv.UnboundCell<NestPartBoard>(View, colAdvSheetSplit, it => $"/");
+            helper.UnboundCell<NestPartBoard>(View, colAdvSheetSize, it => $"{it.PartBoardWidth.ToString(".##")} * {it.PartBoardLength.ToString(".##")}");
+            helper.UnboundCell<NestPartBoard>(View, colAdvSheetSplit, it => "/");
 
             colAdvSheetName.FieldName = "PartBoardName";
             // The same column shows ProcessedNum for nested sheets and SurplusNum for empty
@@ -379,9 +378,9 @@ namespace GridCtrlDev.Ver2
                 if (btnDropDele == null) return;
                 // Delete stays disabled unless at least one row is ticked; a null list counts as
                 // none ticked.
-                var b = Src?.Any(a => a.Selected) == true;
-                btnDropDele.ImageOptions.Image = b ? Resources.Delete2 : Resources.Delete1;
-                btnDropDele.Enabled = b;
+                var hasSelected = Src?.Any(a => a.Selected) == true;
+                btnDropDele.ImageOptions.Image = hasSelected ? Resources.Delete2 : Resources.Delete1;
+                btnDropDele.Enabled = hasSelected;
             }
         }
         #endregion
@@ -403,7 +402,7 @@ namespace GridCtrlDev.Ver2
             {
                 if (Guid.Empty.Equals(it.Guid))
                 {
-                    if (it.PartType == 2)
+                    if (it.PartType == (int)PartType.Common)
                     {
                         if (it.EdgeGuids != null)
                         {
@@ -431,16 +430,16 @@ namespace GridCtrlDev.Ver2
             foreach (var item in dicPartInSheet)
             {
                 // Parts missing from PartSources are skipped, not added.
-                var ti = PartSources.Where(a => a.Guid.Equals(item.Key)).FirstOrDefault();
-                if (ti == null) continue;
-                ti.SurplusNum += (uint)item.Value * delSheet.SurplusNum;
+                var part = PartSources.Where(a => a.Guid.Equals(item.Key)).FirstOrDefault();
+                if (part == null) continue;
+                part.SurplusNum += (uint)item.Value * delSheet.SurplusNum;
             }
             // The empty sheet this layout was cut from is matched by Guid_00; its processed count
             // drops by the copies still pending on this sheet.
-            var empti = EmptySheetSources?.Where(a => a.Guid_00.Equals(delSheet.Guid_00)).FirstOrDefault();
-            if (empti != null)
+            var emptySheet = EmptySheetSources?.Where(a => a.Guid_00.Equals(delSheet.Guid_00)).FirstOrDefault();
+            if (emptySheet != null)
             {
-                empti.ProcessedNum -= delSheet.SurplusNum;
+                emptySheet.ProcessedNum -= delSheet.SurplusNum;
             }
         }
         #region MouseUpDown
@@ -455,16 +454,16 @@ namespace GridCtrlDev.Ver2
             {
                 if (e.Clicks == 1)
                 {
-                    var it = this.GetHitInfo2(sender as ColumnView, e.Location);
-                    if (it.Item2 != -1) downHitInfo = it.Item1;
+                    var hitInfo = this.GetHitInfo2(sender as ColumnView, e.Location);
+                    if (hitInfo.Item2 != -1) downHitInfo = hitInfo.Item1;
                 }
             }
             else if (e.Button == MouseButtons.Right)
             {
                 if (e.Clicks == 1)
                 {
-                    var it = this.GetHitInfo2(sender as ColumnView, e.Location);
-                    ShowRightContextMenu((sender as ColumnView).GridControl, this.GetSrcIdx(it.Item1), it.Item2, e.Location);
+                    var hitInfo = this.GetHitInfo2(sender as ColumnView, e.Location);
+                    ShowRightContextMenu((sender as ColumnView).GridControl, this.GetSrcIdx(hitInfo.Item1), hitInfo.Item2, e.Location);
                 }
             }
         }
@@ -472,15 +471,15 @@ namespace GridCtrlDev.Ver2
         {
             if (e.Button == MouseButtons.Left && downHitInfo != null)
             {
-                DragDropEffects dD = DragDropEffects.Move;
+                DragDropEffects effects = DragDropEffects.Move;
                 ColumnView view = sender as ColumnView;
                 if (view.GridControl == gridControlSheet)
-                    dD |= DragDropEffects.Copy;
+                    effects |= DragDropEffects.Copy;
                 int sourceIndex = this.GetSrcIdx(downHitInfo);
                 // Nothing is dragged when the pressed row no longer maps to a source index.
                 if (sourceIndex < 0) return;
                 var drag = new Nesting.DragItem { BindingList = view.GridControl.DataSource as IBindingList, DragIndex = sourceIndex };
-                view.GridControl.DoDragDrop(drag, dD);
+                view.GridControl.DoDragDrop(drag, effects);
             }
         }
         #endregion
@@ -489,9 +488,9 @@ namespace GridCtrlDev.Ver2
         /// </summary>
         private void ClnView_DoubleClick(object sender, EventArgs e)
         {
-            if (e is MouseEventArgs _e && _e.Button == MouseButtons.Left && sender is ColumnView view)
+            if (e is MouseEventArgs mouseArgs && mouseArgs.Button == MouseButtons.Left && sender is ColumnView view)
             {
-                int sel = this.GetSrcIdx(view.CalcHitInfo(_e.Location));
+                int sel = this.GetSrcIdx(view.CalcHitInfo(mouseArgs.Location));
                 if (sel < 0) return;
                 Nesting.Document.ShowModel.SetShowModel(Src.ElementAtOrDefault(sel), eShowModel.ShowOne);
             }
@@ -561,10 +560,10 @@ namespace GridCtrlDev.Ver2
                     {
                         // ElementAtOrDefault yields null for an index outside the list, so a click
                         // below the rows changes nothing.
-                        var src = sheetSrc.ElementAtOrDefault(idx);
-                        if (src != null)
+                        var sheet = sheetSrc.ElementAtOrDefault(idx);
+                        if (sheet != null)
                         {
-                            src.ProcessedNum = 0;
+                            sheet.ProcessedNum = 0;
                         }
                     })
                     .RegisterItem("向前移动", LanguageManager.Instance.GetTranslatedText("PublicDataManager.向前移动"), null, (_, e1) =>
