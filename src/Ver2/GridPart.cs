@@ -114,21 +114,20 @@ namespace GridCtrlDev.Ver2
         {
             foreach (var old in flowLayoutPanel1.Controls.OfType<Control>().ToList()) old.Dispose();
             flowLayoutPanel1.Controls.Clear();
-            var h = flowLayoutPanel1.Size.Height;
-            Padding padding = new Padding(2, 1, 1, 1);
+            Padding margin = new Padding(2, 1, 1, 1);
             // The button height fills the panel minus its own vertical padding and the 2 px
             // vertical margin; with the 35 px panel and no padding each button is 33 px high.
-            Size size11 = new Size(48,
-                flowLayoutPanel1.Size.Height - flowLayoutPanel1.Padding.Vertical - padding.Vertical);
-            Size size12 =
-                new Size(38, flowLayoutPanel1.Size.Height - flowLayoutPanel1.Padding.Vertical - padding.Vertical);
+            Size largeSize = new Size(48,
+                flowLayoutPanel1.Size.Height - flowLayoutPanel1.Padding.Vertical - margin.Vertical);
+            Size smallSize =
+                new Size(38, flowLayoutPanel1.Size.Height - flowLayoutPanel1.Padding.Vertical - margin.Vertical);
             //导入
-            DropDownButton bnd = new DropDownButton();
-            flowLayoutPanel1.Controls.Add(bnd);
-            bnd.DropDownArrowStyle = DropDownArrowStyle.Hide;
-            bnd.ImageOptions.Image = Resources.Add;
-            bnd.Margin = padding;
-            bnd.Size = size11;
+            DropDownButton btnDropAdd = new DropDownButton();
+            flowLayoutPanel1.Controls.Add(btnDropAdd);
+            btnDropAdd.DropDownArrowStyle = DropDownArrowStyle.Hide;
+            btnDropAdd.ImageOptions.Image = Resources.Add;
+            btnDropAdd.Margin = margin;
+            btnDropAdd.Size = largeSize;
             DXPopupMenu subMenuAdd = new DXPopupMenu();
             DXMenuItem dxMenuItemLoadPart = new DXMenuItem()
                 { Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.从文件导入") };
@@ -138,60 +137,60 @@ namespace GridCtrlDev.Ver2
                 { Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.导入零件") };
             dxMenuItemLoadStandshape.Click += (s, e) => { Nesting?.ImportStandShape(); };
             subMenuAdd.Items.Add(dxMenuItemLoadStandshape);
-            bnd.DropDownControl = subMenuAdd;
+            btnDropAdd.DropDownControl = subMenuAdd;
 
             //删除
-            DropDownButton bnd3 = new DropDownButton();
-            flowLayoutPanel1.Controls.Add(bnd3);
-            bnd3.BackgroundImageLayout = ImageLayout.Zoom;
-            bnd3.DropDownArrowStyle = DropDownArrowStyle.Show;
-            bnd3.ImageOptions.Image = Resources.Delete2;
-            bnd3.ImageOptions.Location = ImageLocation.TopLeft;
-            bnd3.Margin = padding;
-            bnd3.Size = size12;
-            bnd3.Text = "\r\n";
+            DropDownButton btnDeleB = new DropDownButton();
+            flowLayoutPanel1.Controls.Add(btnDeleB);
+            btnDeleB.BackgroundImageLayout = ImageLayout.Zoom;
+            btnDeleB.DropDownArrowStyle = DropDownArrowStyle.Show;
+            btnDeleB.ImageOptions.Image = Resources.Delete2;
+            btnDeleB.ImageOptions.Location = ImageLocation.TopLeft;
+            btnDeleB.Margin = margin;
+            btnDeleB.Size = smallSize;
+            btnDeleB.Text = "\r\n";
             // Deletes every checked row, not the focused one.
-            bnd3.Click += (s, e) => this.DeleteItem(View, x => x.Selected);
-            btnDropDele = bnd3;
+            btnDeleB.Click += (s, e) => this.DeleteItem(View, x => x.Selected);
+            btnDropDele = btnDeleB;
             // Right after creation the delete button already reflects the current checks instead
             // of waiting for the next list change.
             SetEnableBtnDropDele();
 
             //选择
-            DropDownButton bnd2 = new DropDownButton();
-            flowLayoutPanel1.Controls.Add(bnd2);
-            bnd2.BackgroundImageLayout = ImageLayout.Zoom;
-            bnd2.DropDownArrowStyle = DropDownArrowStyle.Hide;
-            bnd2.ImageOptions.Image = Resources.Sele;
-            bnd2.ImageOptions.Location = ImageLocation.TopLeft;
-            bnd2.Margin = padding;
-            bnd2.Size = size11;
-            DXPopupMenu dxPopupMenu2 = new DXPopupMenu();
-            DXMenuItem dxMenuItem21 = new DXMenuItem()
+            DropDownButton btnDropSele = new DropDownButton();
+            flowLayoutPanel1.Controls.Add(btnDropSele);
+            btnDropSele.BackgroundImageLayout = ImageLayout.Zoom;
+            btnDropSele.DropDownArrowStyle = DropDownArrowStyle.Hide;
+            btnDropSele.ImageOptions.Image = Resources.Sele;
+            btnDropSele.ImageOptions.Location = ImageLocation.TopLeft;
+            btnDropSele.Margin = margin;
+            btnDropSele.Size = largeSize;
+            DXPopupMenu menuSele = new DXPopupMenu();
+            DXMenuItem subSele1 = new DXMenuItem()
                 { Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.全选") };
-            dxMenuItem21.ImageOptions.LargeImage = Resources.SeleAll;
-            dxMenuItem21.Click += (s, e) => this.SelectChange(View, c => c.Selected = true);
-            dxPopupMenu2.Items.Add(dxMenuItem21);
-            DXMenuItem dxMenuItem22 = new DXMenuItem()
+            subSele1.ImageOptions.LargeImage = Resources.SeleAll;
+            subSele1.Click += (s, e) => this.SelectChange(View, c => c.Selected = true);
+            menuSele.Items.Add(subSele1);
+            DXMenuItem subSele2 = new DXMenuItem()
                 { Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.全不选") };
-            dxMenuItem22.ImageOptions.LargeImage = Resources.SeleNone;
-            dxMenuItem22.Click += (s, e) => this.SelectChange(View, c => c.Selected = false);
-            dxPopupMenu2.Items.Add(dxMenuItem22);
-            DXMenuItem dxMenuItem23 = new DXMenuItem()
+            subSele2.ImageOptions.LargeImage = Resources.SeleNone;
+            subSele2.Click += (s, e) => this.SelectChange(View, c => c.Selected = false);
+            menuSele.Items.Add(subSele2);
+            DXMenuItem subSele3 = new DXMenuItem()
                 { Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.反选") };
-            dxMenuItem23.ImageOptions.LargeImage = Resources.SeleReverse;
-            dxMenuItem23.Click += (s, e) => this.SelectChange(View, c => c.Selected = !c.Selected);
-            dxPopupMenu2.Items.Add(dxMenuItem23);
+            subSele3.ImageOptions.LargeImage = Resources.SeleReverse;
+            subSele3.Click += (s, e) => this.SelectChange(View, c => c.Selected = !c.Selected);
+            menuSele.Items.Add(subSele3);
             DXMenuItem dxMenuItemALLUse = new DXMenuItem()
                 { Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.选择所有未使用的零件") };
             // A part with TotalNum 0 has SurplusNum equal to both TotalNum and 0, so this and the
             // next item both select it, while the partial item never does.
             dxMenuItemALLUse.Click += (s, e) => { this.SelectChange(View, c => c.Selected = c.SurplusNum == c.TotalNum); };
-            dxPopupMenu2.Items.Add(dxMenuItemALLUse);
+            menuSele.Items.Add(dxMenuItemALLUse);
             DXMenuItem dxMenuItemNotALLUse = new DXMenuItem()
                 { Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.选择所有已排完的零件") };
             dxMenuItemNotALLUse.Click += (s, e) => { this.SelectChange(View, c => c.Selected = c.SurplusNum == 0); };
-            dxPopupMenu2.Items.Add(dxMenuItemNotALLUse);
+            menuSele.Items.Add(dxMenuItemNotALLUse);
             DXMenuItem dxMenuItemUse = new DXMenuItem()
                 { Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.选择所有未排完的零件") };
             dxMenuItemUse.Click += (s, e) =>
@@ -199,8 +198,8 @@ namespace GridCtrlDev.Ver2
                 this.SelectChange(View,
                     c => c.Selected = c.SurplusNum > 0 && c.SurplusNum < c.TotalNum);
             };
-            dxPopupMenu2.Items.Add(dxMenuItemUse);
-            bnd2.DropDownControl = dxPopupMenu2;
+            menuSele.Items.Add(dxMenuItemUse);
+            btnDropSele.DropDownControl = menuSele;
 
             //排序
             DropDownButton btnDropSort = new DropDownButton();
@@ -209,8 +208,8 @@ namespace GridCtrlDev.Ver2
             btnDropSort.DropDownArrowStyle = DropDownArrowStyle.SplitButton;
             btnDropSort.ImageOptions.Image = Resources.SortAsc;
             btnDropSort.ImageOptions.Location = ImageLocation.TopLeft;
-            btnDropSort.Margin = padding;
-            btnDropSort.Size = size11;
+            btnDropSort.Margin = margin;
+            btnDropSort.Size = largeSize;
 
             btnDropSort.ImageOptions.Image = Resources.SortAsc;
             // Re-sorts by the current sort property in the opposite direction, then shows the
@@ -225,40 +224,40 @@ namespace GridCtrlDev.Ver2
             var menuSort = new DXPopupMenu();
 
             //byArea
-            var singleSortItem = new DXMenuItem
+            var subSort1 = new DXMenuItem
             {
                 Tag = "Area",
                 Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.按零件面积排序")
             };
-            menuSort.Items.Add(singleSortItem);
+            menuSort.Items.Add(subSort1);
 
-            var singleSortItem10 = new DXMenuItem
+            var subSort2 = new DXMenuItem
             {
                 Tag = "PartBoardName",
                 Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.按零件名称排序")
             };
-            menuSort.Items.Add(singleSortItem10);
+            menuSort.Items.Add(subSort2);
 
-            var singleSortItem11 = new DXMenuItem
+            var subSort3 = new DXMenuItem
             {
                 Tag = "TotalNum",
                 Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.按零件数量排序")
             };
-            menuSort.Items.Add(singleSortItem11);
+            menuSort.Items.Add(subSort3);
 
-            var singleSortItem12 = new DXMenuItem
+            var subSort4 = new DXMenuItem
             {
                 Tag = "PartBoardWidth",
                 Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.按零件宽度排序")
             };
-            menuSort.Items.Add(singleSortItem12);
+            menuSort.Items.Add(subSort4);
 
-            var singleSortItem13 = new DXMenuItem
+            var subSort5 = new DXMenuItem
             {
                 Tag = "PartGrade",
                 Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.按零件优先级排序")
             };
-            menuSort.Items.Add(singleSortItem13);
+            menuSort.Items.Add(subSort5);
 
             // A sort-property item keeps the current direction and checks only the clicked item.
             foreach (DXMenuItem item in menuSort.Items)
@@ -276,26 +275,26 @@ namespace GridCtrlDev.Ver2
             btnDropSort.DropDownControl = menuSort;
 
             //底图
-            DropDownButton bnd12 = new DropDownButton();
-            flowLayoutPanel1.Controls.Add(bnd12);
-            bnd12.BackgroundImageLayout = ImageLayout.Zoom;
-            bnd12.DropDownArrowStyle = DropDownArrowStyle.Show;
-            bnd12.ImageOptions.Image = Resources.Base;
-            bnd12.ImageOptions.Location = ImageLocation.TopRight;
-            bnd12.Margin = padding;
-            bnd12.Size = size12;
-            bnd12.Text = "\r\n";
-            bnd12.ImageOptions.Image = Resources.Base;
-            bnd12.Click += (_, e) => { Nesting.Document.ShowModel.SetShowModel(); };
+            DropDownButton btnBasemap = new DropDownButton();
+            flowLayoutPanel1.Controls.Add(btnBasemap);
+            btnBasemap.BackgroundImageLayout = ImageLayout.Zoom;
+            btnBasemap.DropDownArrowStyle = DropDownArrowStyle.Show;
+            btnBasemap.ImageOptions.Image = Resources.Base;
+            btnBasemap.ImageOptions.Location = ImageLocation.TopRight;
+            btnBasemap.Margin = margin;
+            btnBasemap.Size = smallSize;
+            btnBasemap.Text = "\r\n";
+            btnBasemap.ImageOptions.Image = Resources.Base;
+            btnBasemap.Click += (_, e) => { Nesting.Document.ShowModel.SetShowModel(); };
 
             if (components == null) components = new System.ComponentModel.Container();
             foreach (var old in components.Components.OfType<ToolTip>().ToList()) old.Dispose();
             ToolTip toolTip = new ToolTip(components);
-            toolTip.SetToolTip(bnd, LanguageManager.Instance.GetTranslatedText("PublicDataManager.导入"));
-            toolTip.SetToolTip(bnd3, LanguageManager.Instance.GetTranslatedText("PublicDataManager.删除选中零件"));
-            toolTip.SetToolTip(bnd2, LanguageManager.Instance.GetTranslatedText("PublicDataManager.选择"));
+            toolTip.SetToolTip(btnDropAdd, LanguageManager.Instance.GetTranslatedText("PublicDataManager.导入"));
+            toolTip.SetToolTip(btnDeleB, LanguageManager.Instance.GetTranslatedText("PublicDataManager.删除选中零件"));
+            toolTip.SetToolTip(btnDropSele, LanguageManager.Instance.GetTranslatedText("PublicDataManager.选择"));
             toolTip.SetToolTip(btnDropSort, LanguageManager.Instance.GetTranslatedText("PublicDataManager.排序方式"));
-            toolTip.SetToolTip(bnd12, LanguageManager.Instance.GetTranslatedText("PublicDataManager.底图"));
+            toolTip.SetToolTip(btnBasemap, LanguageManager.Instance.GetTranslatedText("PublicDataManager.底图"));
             toolTip.Disposed += (s, e) => { toolTip?.RemoveAll(); };
         }
 
@@ -347,20 +346,20 @@ namespace GridCtrlDev.Ver2
             View.DoubleClick -= ClnView_DoubleClick;
             View.DoubleClick += ClnView_DoubleClick;
 
-            var func = new MyDevLayoutViewCustomerHelper();
+            var helper = new MyDevLayoutViewCustomerHelper();
             // DragDropSort turns AllowDrop on, so a later call does not hook the drop again.
-            if (!gridControlPart.AllowDrop) func.DragDropSort(gridControlPart);
+            if (!gridControlPart.AllowDrop) helper.DragDropSort(gridControlPart);
             // Marks the name cell of the part currently being shown; the row handle is mapped to a
             // list index because sorting makes them differ.
-            func.SpecialShowCell(View, e => View.Columns["PartBoardName"] == e.Column &&
+            helper.SpecialShowCell(View, e => View.Columns["PartBoardName"] == e.Column &&
                                             Nesting.Document.ShowModel.IsCurShowThs(
                                                 Src[View.GetDataSourceRowIndex(e.RowHandle)].Guid));
 
             // The ".##" format prints up to two decimals and no leading zero: width 120.456 and
             // length 80 give "120.46 * 80", and 0.5 gives ".5".
-            func.UnboundCell<NestPart>(View, colAdvPartSize,
+            helper.UnboundCell<NestPart>(View, colAdvPartSize,
                 it => $"{it.PartBoardWidth:.##} * {it.PartBoardLength:.##}");
-            func.UnboundCell<NestPart>(advBandedGridViewPart, colAdvPartSplit, it => "/");
+            helper.UnboundCell<NestPart>(advBandedGridViewPart, colAdvPartSplit, it => "/");
 
             // Removing before adding keeps one subscription when SetNesting is called more than
             // once; the refresh event below follows the same rule.
@@ -492,12 +491,12 @@ namespace GridCtrlDev.Ver2
         {
             if (e.Button == MouseButtons.Left && downHitInfo != null)
             {
-                var dde = DragDropEffects.Move;
+                var effects = DragDropEffects.Move;
                 var view = sender as ColumnView;
                 // Copy is offered only when dragging from this panel's own grid; Move is always
                 // offered.
                 if (view?.GridControl == gridControlPart)
-                    dde |= DragDropEffects.Copy;
+                    effects |= DragDropEffects.Copy;
 
                 var dragIndex = this.GetSrcIdx(downHitInfo);
                 if (dragIndex < 0)
@@ -507,7 +506,7 @@ namespace GridCtrlDev.Ver2
                     BindingList = view?.GridControl.DataSource as IBindingList,
                     DragIndex = dragIndex
                 };
-                view?.GridControl.DoDragDrop(dragItem, dde);
+                view?.GridControl.DoDragDrop(dragItem, effects);
             }
         }
 
@@ -556,11 +555,11 @@ namespace GridCtrlDev.Ver2
         private void ShowRightContextMenu(GridControl gridControl, int idx, int rowHandle, Point point)
         {
             var isShow = true;
-            ContextMenuStripBase cmsb = null;
+            ContextMenuStripBase menu = null;
             if (gridControl == gridControlPart)
             {
                 var partSrc = gridControl.DataSource as UiBindList<NestPart>;
-                cmsb = new ContextMenuStripBase()
+                menu = new ContextMenuStripBase()
                     .RegisterItem("仅删除此零件", LanguageManager.Instance.GetTranslatedText("PublicDataManager.仅删除此零件"),
                         null,
                         (_, e1) => { View.DeleteRow(rowHandle); })
@@ -587,18 +586,18 @@ namespace GridCtrlDev.Ver2
                                 MH.GetOpenFileDlgStr(LanguageManager.Instance.GetTranslatedText("PublicDataManager.请选择文件"),
                                     $@"*.*|*.*|{LanguageManager.Instance.GetTranslatedText("PublicDataManager.零件")}(*.nsp)|*.nsp|*.dxf|*.dxf",
                                     true, true);
-                            var svgFilePaths = new List<string>();
-                            foreach (var item in strFileNames) svgFilePaths.Add(item);
+                            var filePaths = new List<string>();
+                            foreach (var item in strFileNames) filePaths.Add(item);
 
-                            Nesting?.ImportParts(svgFilePaths);
+                            Nesting?.ImportParts(filePaths);
                         })
                     .RegisterItem("保存未排样零件", LanguageManager.Instance.GetTranslatedText("PublicDataManager.保存未排样零件"), null,
                         (_, e1) =>
                         {
                             // Only parts with something left to cut are saved; with none, no
                             // dialog is shown.
-                            var nsps = partSrc.Where(g => g.SurplusNum != 0);
-                            if (nsps.Count() == 0)
+                            var parts = partSrc.Where(g => g.SurplusNum != 0);
+                            if (parts.Count() == 0)
                                 return;
 
                             var path = MH.GetSaveFileDlgStr(
@@ -606,10 +605,10 @@ namespace GridCtrlDev.Ver2
                                 LanguageManager.Instance.GetTranslatedText("PublicDataManager.零件") + "(*.nsp)|*.nsp",
                                 true);
                             if (!string.IsNullOrEmpty(path))
-                                Nesting.SaveNsp(path, nsps.Select(b => NestBtwnMdm.Convert2IOShape(b)));
+                                Nesting.SaveNsp(path, parts.Select(b => NestBtwnMdm.Convert2IOShape(b)));
                         });
                 var subItem = new ToolStripMenuItem { Name = "修改零件数", Text = LanguageManager.Instance.GetTranslatedText("PublicDataManager.修改零件数") };
-                cmsb.RegisterSubItem(subItem,
+                menu.RegisterSubItem(subItem,
                     "当前零件", LanguageManager.Instance.GetTranslatedText("PublicDataManager.当前零件"),
                     null,
                     idx >= 0,
@@ -619,7 +618,7 @@ namespace GridCtrlDev.Ver2
                         if (this.ModifyNestComInfosNoDialog(out var sty, out var num))
                             this.ModifyNestComInfosNo(new List<NestPart> { partSrc[idx] }, sty, num);
                     });
-                cmsb.RegisterSubItem(subItem,
+                menu.RegisterSubItem(subItem,
                     "勾选零件", LanguageManager.Instance.GetTranslatedText("PublicDataManager.勾选零件"),
                     null,
                     partSrc.Any(a => a.Selected),
@@ -628,7 +627,7 @@ namespace GridCtrlDev.Ver2
                         if (this.ModifyNestComInfosNoDialog(out var sty, out var num))
                             this.ModifyNestComInfosNo(partSrc.Where(e => e.Selected), sty, num);
                     });
-                cmsb.RegisterSubItem(subItem,
+                menu.RegisterSubItem(subItem,
                     "所有零件", LanguageManager.Instance.GetTranslatedText("PublicDataManager.所有零件"),
                     null,
                     (_, e1) =>
@@ -636,10 +635,10 @@ namespace GridCtrlDev.Ver2
                         if (this.ModifyNestComInfosNoDialog(out var sty, out var num))
                             this.ModifyNestComInfosNo(partSrc, sty, num);
                     });
-                cmsb.RegisterItem(subItem);
+                menu.RegisterItem(subItem);
                 // Row-only items need idx within the list; bulk items need at least one part, or
                 // one checked part.
-                cmsb.ShowOrHideItem("仅删除此零件", isShow && idx > -1 && idx < partSrc.Count)
+                menu.ShowOrHideItem("仅删除此零件", isShow && idx > -1 && idx < partSrc.Count)
                     .ShowOrHideItem("仅保存此零件", isShow && idx > -1 && idx < partSrc.Count)
                     .ShowOrHideItem("删除所有零件", partSrc.Count > 0)
                     .ShowOrHideItem("删除勾选零件", partSrc.Any(a => a.Selected))
@@ -649,11 +648,11 @@ namespace GridCtrlDev.Ver2
             }
 
             // The menu is shown only when this grid produced at least one item.
-            if (cmsb!=null && cmsb.RightMenu.Items.Count > 0)
+            if (menu!=null && menu.RightMenu.Items.Count > 0)
             {
-                cmsb.RightMenu.Font = new Font("Segoe UI", 9);
-                cmsb.RightMenu.ImageScalingSize = new Size(20, 20);
-                cmsb.RightMenu.Show(gridControl, point.X, point.Y);
+                menu.RightMenu.Font = new Font("Segoe UI", 9);
+                menu.RightMenu.ImageScalingSize = new Size(20, 20);
+                menu.RightMenu.Show(gridControl, point.X, point.Y);
             }
         }
 

@@ -109,15 +109,15 @@ namespace GridCtrlDev.Ver2
             foreach (var old in flowLayoutPanel1.Controls.OfType<Control>().ToList()) old.Dispose();
             flowLayoutPanel1.Controls.Clear();
             var margin = new System.Windows.Forms.Padding(2, 1, 1, 1);
-            var lge = new Size(48, flowLayoutPanel1.Size.Height - flowLayoutPanel1.Padding.Vertical - margin.Vertical);
-            var smal = new Size(38, flowLayoutPanel1.Size.Height - flowLayoutPanel1.Padding.Vertical - margin.Vertical);
+            var largeSize = new Size(48, flowLayoutPanel1.Size.Height - flowLayoutPanel1.Padding.Vertical - margin.Vertical);
+            var smallSize = new Size(38, flowLayoutPanel1.Size.Height - flowLayoutPanel1.Padding.Vertical - margin.Vertical);
             #region 添加
             var btnDropAdd = new DropDownButton();
             flowLayoutPanel1.Controls.Add(btnDropAdd);
             btnDropAdd.DropDownArrowStyle = DropDownArrowStyle.Hide;
             btnDropAdd.ImageOptions.Image = Resources.Add;
             btnDropAdd.Margin = margin;
-            btnDropAdd.Size = lge;
+            btnDropAdd.Size = largeSize;
             DXPopupMenu menuAdd = new DXPopupMenu();
             DXMenuItem subAdd1 = new DXMenuItem { Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.从文件导入") };
             subAdd1.Click += (s, e) =>
@@ -141,7 +141,7 @@ namespace GridCtrlDev.Ver2
             btnDeleB.ImageOptions.Image = Resources.Delete2;
             btnDeleB.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
             btnDeleB.Margin = margin;
-            btnDeleB.Size = smal;
+            btnDeleB.Size = smallSize;
             btnDeleB.Text = "\r\n";
             btnDeleB.Click += (s, e) =>
             {
@@ -158,7 +158,7 @@ namespace GridCtrlDev.Ver2
             btnDropSele.ImageOptions.Image = Resources.Sele;
             btnDropSele.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
             btnDropSele.Margin = margin;
-            btnDropSele.Size = lge;
+            btnDropSele.Size = largeSize;
             DXPopupMenu menuSele = new DXPopupMenu();
             DXMenuItem subSele1 = new DXMenuItem { Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.全选") };
             subSele1.ImageOptions.LargeImage = Resources.SeleAll;
@@ -182,7 +182,7 @@ namespace GridCtrlDev.Ver2
             btnDropSort.ImageOptions.Image = Resources.SortAsc;
             btnDropSort.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
             btnDropSort.Margin = margin;
-            btnDropSort.Size = lge;
+            btnDropSort.Size = largeSize;
             btnDropSort.ImageOptions.Image = Resources.SortAsc;
             // Sorts again by the current property in the opposite direction. The image index is
             // the ListSortDirection value: Ascending (0) picks SortAsc, Descending (1) picks
@@ -227,7 +227,7 @@ namespace GridCtrlDev.Ver2
                 btnEmpty.ImageOptions.Image = Resources.Base;
                 btnEmpty.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
                 btnEmpty.Margin = margin;
-                btnEmpty.Size = smal;
+                btnEmpty.Size = smallSize;
                 btnEmpty.Text = "\r\n";
                 btnEmpty.ImageOptions.Image = Resources.emptyTable;
                 btnEmpty.Click += (s, e) =>
