@@ -27,7 +27,7 @@ namespace GridCtrlDev
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public bool AutoSwitchToNext { set; get; } = true;
         #region 状态项颜色
-        MyDevLayoutViewCustomerHelper mdlvh = new MyDevLayoutViewCustomerHelper();
+        MyDevLayoutViewCustomerHelper helper = new MyDevLayoutViewCustomerHelper();
         /// <summary>
         /// 当前显示项
         /// </summary>
@@ -171,11 +171,11 @@ namespace GridCtrlDev
             };
             // Shows width, then length, each formatted with ".##". Width 800 and length 1200.456
             // give "800X1200.46", and 0.5 shows as ".5".
-            mdlvh.UnboundCell(TaskView, colAdvPlateSize,
+            helper.UnboundCell(TaskView, colAdvPlateSize,
                 (TaskItem it) => { return it.PartBoardWidth.ToString(".##") + "X" + it.PartBoardLength.ToString(".##"); });
             // This is a 1-based row number taken from the item's list position. IndexOf scans the
             // list for each drawn cell.
-            mdlvh.UnboundCell(TaskView, bandedGridColIndex,
+            helper.UnboundCell(TaskView, bandedGridColIndex,
                 (TaskItem it) => {
                         return (bindSources.IndexOf(it) + 1).ToString();
                 });
@@ -353,15 +353,15 @@ namespace GridCtrlDev
         #region 业务相关
         public void switchLanguage(object obj, string language)
         {
-            mdlvh.UnboundCell(TaskView, bandedGridColMaterial,
+            helper.UnboundCell(TaskView, bandedGridColMaterial,
                 (TaskItem it) => { return LanguageManager.Instance.GetTranslatedText("PublicDataManager.材质"); });
-            mdlvh.UnboundCell(TaskView, bandedGridColThickness,
+            helper.UnboundCell(TaskView, bandedGridColThickness,
                 (TaskItem it) => { return LanguageManager.Instance.GetTranslatedText("PublicDataManager.厚度"); });
-            mdlvh.UnboundCell(TaskView, bandedGridColSize,
+            helper.UnboundCell(TaskView, bandedGridColSize,
                 (TaskItem it) => { return LanguageManager.Instance.GetTranslatedText("PublicDataManager.尺寸"); });
-            mdlvh.UnboundCell(TaskView, bandedGridColProcessedNo,
+            helper.UnboundCell(TaskView, bandedGridColProcessedNo,
                 (TaskItem it) => { return LanguageManager.Instance.GetTranslatedText("PublicDataManager.已加工数"); });
-            mdlvh.UnboundCell(TaskView, bandedGridColTotalNo,
+            helper.UnboundCell(TaskView, bandedGridColTotalNo,
                 (TaskItem it) => { return LanguageManager.Instance.GetTranslatedText("PublicDataManager.总数"); });
         }
         public void RefreshList()
@@ -441,7 +441,7 @@ namespace GridCtrlDev
         /// <param name="PATH"></param>
         public bool AddItems(string PATH, out int ErrCode)
         {
-            bool resOpe = true, ok = false;
+            bool ok = false;
             ErrCode = 0;
             // ErrCode is 0 when a part was added and -4 for a Path already listed. It is -2 for an
             // unsupported extension, -1 for an .nsp with no usable part, and -3 for a .dxf or .nc
@@ -488,25 +488,25 @@ namespace GridCtrlDev
                 {
                     var taskItem = Part2TaskItem(part, name);
                     AddTaskItem(taskItem, part);
-                    resOpe |= (ok = true);
+                    ok = true;
                 }
             }
             return ok;
         }
 
-        TaskItem Part2TaskItem(xPart PART, string name)
+        TaskItem Part2TaskItem(xPart part, string name)
         {
             // The extent's Width becomes the task's length and its Height the width.
             // SaveTaskSchedule stores PartBoardLength as Height, and LoadTaskSchedule reads it
             // back the same way.
-            var ext = PART.GetExtend2D();
+            var ext = part.GetExtend2D();
             var taskitem = new TaskItem()
             {
                 PartBoardLength = ext.Width,
                 PartBoardWidth = ext.Height,
                 PartBoardName = name,
             };
-            RefreshImage(taskitem, PART);
+            RefreshImage(taskitem, part);
             taskitem.Guid = Guid.NewGuid();
             // The file is named after the Guid, which SaveCurNsp relies on to find the current
             // task's file.
@@ -531,11 +531,11 @@ namespace GridCtrlDev
             // itemDir.
             bindSources.Clear();
         }
-        void RefreshImage(TaskItem taskItem, xPart PART)
+        void RefreshImage(TaskItem taskItem, xPart part)
         {
             Image img = null;
             // Thumbnails are rendered at 80 by 80.
-            PART.GDItoBmp(80, 80, ref img, false, null, false);
+            part.GDItoBmp(80, 80, ref img, false, null, false);
             taskItem.PartImageBoard = img;
         }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -688,13 +688,13 @@ namespace GridCtrlDev
         {
             // Only a left double click opens a task, and a negative index from GetSrcIdx is
             // ignored.
-            if ((e as MouseEventArgs) != null && (e as MouseEventArgs).Button == MouseButtons.Left)
+            if (e is MouseEventArgs mouseArgs && mouseArgs.Button == MouseButtons.Left)
             {
-                if ((sender as DevExpress.XtraGrid.Views.Base.ColumnView) is DevExpress.XtraGrid.Views.Base.ColumnView columnView)
+                if (sender is DevExpress.XtraGrid.Views.Base.ColumnView columnView)
                 {
-                    int IDX = this.GetSrcIdx(columnView.CalcHitInfo((e as MouseEventArgs).Location));
-                    if (IDX < 0) return;
-                    ShowTaskItem(IDX);
+                    int idx = this.GetSrcIdx(columnView.CalcHitInfo(mouseArgs.Location));
+                    if (idx < 0) return;
+                    ShowTaskItem(idx);
                 }
             }
         }
