@@ -48,12 +48,12 @@ namespace GridCtrlDev
             // The row handle is used directly as a list index, which holds while rows keep list
             // order; the designer turns off sorting and filtering on the columns. The highlighted
             // row is the one whose Guid the drawing currently shows.
-            mdlvh.SpecialShowCell(TaskView,e => Nesting.Document.ShowModel.IsCurShowThs(bindSources.ElementAt(e.RowHandle).Guid));
+            helper.SpecialShowCell(TaskView,e => Nesting.Document.ShowModel.IsCurShowThs(bindSources.ElementAt(e.RowHandle).Guid));
             // Width first, then length, each with up to two decimals, e.g. 1250.456 and 2500 give
             // "1250.46X2500".
-            mdlvh.UnboundCell<NestPartBoard>(TaskView, colAdvPlateSize, it => it.PartBoardWidth.ToString(".##") + "X" + it.PartBoardLength.ToString(".##"));
+            helper.UnboundCell<NestPartBoard>(TaskView, colAdvPlateSize, it => it.PartBoardWidth.ToString(".##") + "X" + it.PartBoardLength.ToString(".##"));
             // One-based position, looked up on every draw so it follows reordering.
-            mdlvh.UnboundCell<NestPartBoard>(TaskView, bandedGridColIndex, it => (bindSources.IndexOf(it) + 1).ToString());
+            helper.UnboundCell<NestPartBoard>(TaskView, bandedGridColIndex, it => (bindSources.IndexOf(it) + 1).ToString());
             // Detach before attaching so repeated SetNesting calls leave a single handler.
             Nesting.myParam.ChangeLanguageEventHandler -= switchLanguage;
             Nesting.myParam.ChangeLanguageEventHandler += switchLanguage;
@@ -64,7 +64,7 @@ namespace GridCtrlDev
         public event Action<int> CurShowIndexChanged;
         Boolean _enableCheckBox = false;
 
-        MyDevLayoutViewCustomerHelper mdlvh = new MyDevLayoutViewCustomerHelper();
+        MyDevLayoutViewCustomerHelper helper = new MyDevLayoutViewCustomerHelper();
         private ColumnView TaskView { get => gridControlProcessTask.MainView as ColumnView; }
         void ShowNestPartBoard(int nIndex)
         {
@@ -205,11 +205,11 @@ namespace GridCtrlDev
         {
             // Caption cells are unbound text. The translation key is "PublicDataManager." followed
             // by the Chinese label.
-            mdlvh.UnboundCell<NestPartBoard>(TaskView, bandedGridColMaterial, it => LanguageManager.Instance.GetTranslatedText(nameof(PublicDataManager) + "." + "材质"));
-            mdlvh.UnboundCell<NestPartBoard>(TaskView, bandedGridColThickness, it => LanguageManager.Instance.GetTranslatedText(nameof(PublicDataManager) + "." + "厚度"));
-            mdlvh.UnboundCell<NestPartBoard>(TaskView, bandedGridColSize, it => LanguageManager.Instance.GetTranslatedText(nameof(PublicDataManager) + "." + "尺寸"));
-            mdlvh.UnboundCell<NestPartBoard>(TaskView, bandedGridColProcessedNo, it => LanguageManager.Instance.GetTranslatedText(nameof(PublicDataManager) + "." + "已加工数"));
-            mdlvh.UnboundCell<NestPartBoard>(TaskView, bandedGridColTotalNo, it => LanguageManager.Instance.GetTranslatedText(nameof(PublicDataManager) + "." + "总数"));
+            helper.UnboundCell<NestPartBoard>(TaskView, bandedGridColMaterial, it => LanguageManager.Instance.GetTranslatedText(nameof(PublicDataManager) + "." + "材质"));
+            helper.UnboundCell<NestPartBoard>(TaskView, bandedGridColThickness, it => LanguageManager.Instance.GetTranslatedText(nameof(PublicDataManager) + "." + "厚度"));
+            helper.UnboundCell<NestPartBoard>(TaskView, bandedGridColSize, it => LanguageManager.Instance.GetTranslatedText(nameof(PublicDataManager) + "." + "尺寸"));
+            helper.UnboundCell<NestPartBoard>(TaskView, bandedGridColProcessedNo, it => LanguageManager.Instance.GetTranslatedText(nameof(PublicDataManager) + "." + "已加工数"));
+            helper.UnboundCell<NestPartBoard>(TaskView, bandedGridColTotalNo, it => LanguageManager.Instance.GetTranslatedText(nameof(PublicDataManager) + "." + "总数"));
         }
 
         public enum TaskType
@@ -260,9 +260,9 @@ namespace GridCtrlDev
             // Swaps with the row above; focus follows the moved item.
             if (!CanMoveFront) return;
             int CurSel = TaskView.FocusedRowHandle;
-            NestPartBoard partImage = bindSources[CurSel];
+            NestPartBoard partBoard = bindSources[CurSel];
             bindSources[CurSel] = bindSources[CurSel - 1];
-            bindSources[CurSel - 1] = partImage;
+            bindSources[CurSel - 1] = partBoard;
             TaskView.FocusedRowHandle = CurSel - 1;
         }
         /// <summary>
@@ -272,9 +272,9 @@ namespace GridCtrlDev
         {
             if (!CanMoveNext) return;
             int CurSel = TaskView.FocusedRowHandle;
-            NestPartBoard partImage = bindSources[CurSel];
+            NestPartBoard partBoard = bindSources[CurSel];
             bindSources[CurSel] = bindSources[CurSel + 1];
-            bindSources[CurSel + 1] = partImage;
+            bindSources[CurSel + 1] = partBoard;
             TaskView.FocusedRowHandle = CurSel + 1;
         }
         /// <summary>
@@ -284,11 +284,11 @@ namespace GridCtrlDev
         {
             if (!CanMoveFront) return;
             int CurSel = TaskView.FocusedRowHandle;
-            NestPartBoard PartBoard = bindSources[CurSel];
+            NestPartBoard partBoard = bindSources[CurSel];
             // Remove before insert: the rows above the moved one each shift down by one. For
             // example, moving row 3 puts it at 0 and rows 0–2 at 1–3.
             bindSources.RemoveAt(CurSel);
-            bindSources.Insert(0, PartBoard);
+            bindSources.Insert(0, partBoard);
 
             TaskView.FocusedRowHandle = 0;
         }
@@ -301,9 +301,9 @@ namespace GridCtrlDev
             if (!CanMoveNext) return;
             int CurSel = TaskView.FocusedRowHandle;
 
-            NestPartBoard PartBoard = bindSources[CurSel];
+            NestPartBoard partBoard = bindSources[CurSel];
             bindSources.RemoveAt(CurSel);
-            bindSources.Add(PartBoard);
+            bindSources.Add(partBoard);
             TaskView.FocusedRowHandle = bindSources.Count - 1;
         }
         /// <summary>
@@ -333,10 +333,10 @@ namespace GridCtrlDev
             if (Path.GetExtension(PATH).ToLower().Trim() == ".nsp") {
                 var objs = Nesting.ReadFrmPath(PATH, out _);
                 var npbs = objs.OfType<NestPartBoard>();
-                if (npbs.Any(item=>(item as NestPartBoard)?.IsNested==true)) {
-                    NestPartBoard[] scrs = npbs.Where(a => a.IsNested).ToArray();                    
+                if (npbs.Any(item=>item.IsNested)) {
+                    NestPartBoard[] nestedBoards = npbs.Where(a => a.IsNested).ToArray();                    
                     int n = 0;
-                    foreach (NestPartBoard nspboard in scrs)
+                    foreach (NestPartBoard nspboard in nestedBoards)
                     {
                         string newExtName = Nesting.GetNewExtName(n++);
                         nspboard.PartBoardName = PATH+newExtName;
@@ -368,17 +368,17 @@ namespace GridCtrlDev
                 parts.ForEach(a=>a.PartName = name_part + Nesting.GetNewExtName(n++));
                 
             }
-            parts.ForEach(a=> { var part = Part2NestPartBoard(a);
-                part.PartBoardName = a.PartName;
-                AddItem(part);
+            parts.ForEach(a=> { var partBoard = Part2NestPartBoard(a);
+                partBoard.PartBoardName = a.PartName;
+                AddItem(partBoard);
             });
         }
 
-        private NestPartBoard Part2NestPartBoard(xPart PART)
+        private NestPartBoard Part2NestPartBoard(xPart part)
         {
             // Board length comes from the extent's width and board width from its height. Every
             // call makes a new Guid, so importing the same drawing twice adds two rows.
-            xExtend2D extend2D = PART.GetExtend2D();
+            xExtend2D extend2D = part.GetExtend2D();
             NestPartBoard partBoard = new NestPartBoard()
             {
                 PartBoardLength = extend2D.Width,
@@ -386,7 +386,7 @@ namespace GridCtrlDev
                 Guid = Guid.NewGuid()
             };
             partBoard.Boardshapes.Add(extend2D.ToPolylineSimple());
-            partBoard.SetNewPart(PART).RefreshImage();
+            partBoard.SetNewPart(part).RefreshImage();
             return partBoard;
         }
 
@@ -418,11 +418,11 @@ namespace GridCtrlDev
                 || ext.Equals(".nc", StringComparison.OrdinalIgnoreCase)
                 )
             {
-                xPart Part = new xPart("");
-                Nesting.GetImportFromExtension(PATH)?.Invoke(PATH, Part);
-                if (Part.Shapes.Count > 0)
+                xPart part = new xPart("");
+                Nesting.GetImportFromExtension(PATH)?.Invoke(PATH, part);
+                if (part.Shapes.Count > 0)
                 {
-                    NestPartBoard partBoard = Part2NestPartBoard(Part);
+                    NestPartBoard partBoard = Part2NestPartBoard(part);
                     partBoard.PartBoardName = Path.GetFileName(PATH);
 
                     HaveimportItem |= AddItem(partBoard);
