@@ -85,35 +85,35 @@ namespace GridCtrlDev
                 // A drop outside every card or data row changes nothing.
                 if (dstIdx < 0) return;
                 //***处理LayoutView的特别情况
-                int layoutVisDataSrcIdx = -1;
+                int visibleRecordIndex = -1;
                 // The visible record index is saved before the list changes so the card view can
                 // be put back at the same scroll position afterwards.
-                LayoutView ldisBak = bv as LayoutView;
-                if (ldisBak != null)
+                LayoutView layoutView = bv as LayoutView;
+                if (layoutView != null)
                 {
-                    layoutVisDataSrcIdx = ldisBak.VisibleRecordIndex;
+                    visibleRecordIndex = layoutView.VisibleRecordIndex;
                 }
 
                 //***修改数据源
                 if (dragIndex != dstIdx)
                 {
                     myGrid.BeginUpdate();
-                    var objDtItem = bindingList[dragIndex];
+                    var draggedItem = bindingList[dragIndex];
                     // The item is inserted after the target and then the old copy is removed.
                     // Example: [A,B,C,D] with drag 0 onto 2 inserts at 3, giving [A,B,C,A,D], then
                     // removes 0, giving [B,C,A,D]. With drag 3 onto 1 it inserts at 2, giving
                     // [A,B,D,C,D]; the old copy has shifted to 4, so it removes 4, giving
                     // [A,B,D,C].
-                    bindingList.Insert(dstIdx + 1, objDtItem);
+                    bindingList.Insert(dstIdx + 1, draggedItem);
                     if (dragIndex < dstIdx) bindingList.RemoveAt(dragIndex);
                     else bindingList.RemoveAt(dragIndex + 1);
                     myGrid.EndUpdate();
                 }
                 else return;
                 //***恢复LayoutView的原来位置
-                if (ldisBak != null && layoutVisDataSrcIdx >= 0)
+                if (layoutView != null && visibleRecordIndex >= 0)
                 {
-                    ldisBak.VisibleRecordIndex = layoutVisDataSrcIdx;
+                    layoutView.VisibleRecordIndex = visibleRecordIndex;
                 }
             };
 
@@ -157,15 +157,13 @@ namespace GridCtrlDev
             // it to find its own column.
             var colStr = Guid.NewGuid().ToString();
             column.FieldName = colStr;
-            Action<object, CustomColumnDataEventArgs> wcde = (s, e) =>
+            SeleLayoutView.CustomUnboundColumnData += (s, e) =>
             {
                 // The event fires for every unbound column of the view, so only this column is
                 // filled. A row that is not a T reaches getStr as null.
                 if (e.Column == (s as ColumnView).Columns[colStr])
                     if (e.IsGetData) e.Value = getStr(e.Row as T);
             };
-            SeleLayoutView.CustomUnboundColumnData +=
-                new CustomColumnDataEventHandler((s, e) => wcde?.Invoke(s, e));
             // The text is computed from the row, so the column cannot be edited or focused.
             column.OptionsColumn.AllowEdit = false;
             column.OptionsColumn.AllowFocus = false;
