@@ -207,14 +207,14 @@ namespace PartSheetDetails
             else if (e.Button == MouseButtons.Right)
             {
                 //把当前点击行和列的引用保存在contextMenuStrip中，供输出相应委托的引用
-                LayoutViewHitInfo hinfo = (sender as DevExpress.XtraGrid.GridControl).MainView.CalcHitInfo(e.Location) as LayoutViewHitInfo;
-                int Handle = hinfo.RowHandle;
+                LayoutViewHitInfo hitInfo = (sender as DevExpress.XtraGrid.GridControl).MainView.CalcHitInfo(e.Location) as LayoutViewHitInfo;
+                int rowHandle = hitInfo.RowHandle;
                 if (sender == this.gridControlPart)
                 {
                     this.contex_Right_Part.Tag = null;
                     // Stored as a boxed int; RightPartIndex reads it back through ToString and
                     // int.TryParse.
-                    this.contex_Right_Part.Tag = Handle;
+                    this.contex_Right_Part.Tag = rowHandle;
 
                     // The menu opens even off a card, which leaves a negative index.
                     this.contex_Right_Part.Show(sender as Control, e.X, e.Y);
@@ -222,7 +222,7 @@ namespace PartSheetDetails
                 else if (sender == this.gridControlSheet)
                 {
                     this.contex_Right_Sheet.Tag = null;
-                    this.contex_Right_Sheet.Tag = Handle;
+                    this.contex_Right_Sheet.Tag = rowHandle;
 
                     this.contex_Right_Sheet.Show(sender as Control, e.X, e.Y);
                 }
@@ -385,18 +385,18 @@ namespace PartSheetDetails
             if (RightPartIndex < 0)
                 return;
 
-            var strp = MH.GetSaveFileDlgStr(LanguageFileOp.LanguageManager.Instance.GetTranslatedText("PublicDataManager.保存零件"), LanguageFileOp.LanguageManager.Instance.GetTranslatedText("PublicDataManager.零件") + "(*.nsp)|*.nsp", true);
-            if (!string.IsNullOrEmpty(strp))
-                this.CtrlSenior?.Nesting.SaveNsp(strp, new List<IOShapeBase>() { NestBtwnMdm.Convert2IOShape(PartSources.ElementAtOrDefault(RightPartIndex)) });
+            var path = MH.GetSaveFileDlgStr(LanguageFileOp.LanguageManager.Instance.GetTranslatedText("PublicDataManager.保存零件"), LanguageFileOp.LanguageManager.Instance.GetTranslatedText("PublicDataManager.零件") + "(*.nsp)|*.nsp", true);
+            if (!string.IsNullOrEmpty(path))
+                this.CtrlSenior?.Nesting.SaveNsp(path, new List<IOShapeBase>() { NestBtwnMdm.Convert2IOShape(PartSources.ElementAtOrDefault(RightPartIndex)) });
         }
 
         private void right_Casing_SaveBasemap_Click(object sender, EventArgs e)
         {
             // Checked before the dialog, so no path is asked for when the base drawing is empty.
             if (CtrlSenior.Nesting.Document.ShowModel.BasePart.Shapes.Count == 0) return;
-            var strp = MH.GetSaveFileDlgStr(LanguageFileOp.LanguageManager.Instance.GetTranslatedText("PublicDataManager.保存底图"), LanguageFileOp.LanguageManager.Instance.GetTranslatedText("PublicDataManager.底图") + "(*.nsp)|*.nsp", true);
-            if (!string.IsNullOrEmpty(strp))
-                this.CtrlSenior?.Nesting.SaveNsp(strp, new List<IOShapeBase>() { NestBtwnMdm.Convert2IOShape((xShape)CtrlSenior.Nesting.Document.ShowModel.BasePart) });
+            var path = MH.GetSaveFileDlgStr(LanguageFileOp.LanguageManager.Instance.GetTranslatedText("PublicDataManager.保存底图"), LanguageFileOp.LanguageManager.Instance.GetTranslatedText("PublicDataManager.底图") + "(*.nsp)|*.nsp", true);
+            if (!string.IsNullOrEmpty(path))
+                this.CtrlSenior?.Nesting.SaveNsp(path, new List<IOShapeBase>() { NestBtwnMdm.Convert2IOShape((xShape)CtrlSenior.Nesting.Document.ShowModel.BasePart) });
         }
 
         private void right_Casing_Import_Click(object sender, EventArgs e)
@@ -415,9 +415,9 @@ namespace PartSheetDetails
             if (parts.Count() == 0)
                 return;
 
-            var str = MH.GetSaveFileDlgStr(LanguageFileOp.LanguageManager.Instance.GetTranslatedText("PublicDataManager.保存零件"), LanguageFileOp.LanguageManager.Instance.GetTranslatedText("PublicDataManager.零件") + "(*.nsp)|*.nsp", true);
-            if (!string.IsNullOrEmpty(str))
-                this.CtrlSenior?.Nesting.SaveNsp(str, parts.Select(b => NestBtwnMdm.Convert2IOShape(b)));
+            var path = MH.GetSaveFileDlgStr(LanguageFileOp.LanguageManager.Instance.GetTranslatedText("PublicDataManager.保存零件"), LanguageFileOp.LanguageManager.Instance.GetTranslatedText("PublicDataManager.零件") + "(*.nsp)|*.nsp", true);
+            if (!string.IsNullOrEmpty(path))
+                this.CtrlSenior?.Nesting.SaveNsp(path, parts.Select(b => NestBtwnMdm.Convert2IOShape(b)));
         }
 
         private void right_Board_Import_Click(object sender, EventArgs e)
@@ -431,9 +431,9 @@ namespace PartSheetDetails
         private void right_Board_Save_Click(object sender, EventArgs e)
         {
             // Saves every sheet in the list, whether checked or not.
-            string strp = MH.GetSaveFileDlgStr(LanguageFileOp.LanguageManager.Instance.GetTranslatedText("PublicDataManager.保存板材"), LanguageFileOp.LanguageManager.Instance.GetTranslatedText("PublicDataManager.板材") + "(*.nsp)|*.nsp", true);
-            if (!string.IsNullOrEmpty(strp))
-                this.CtrlSenior?.Nesting.SaveNsp(strp, SheetSources.Select(b => NestBtwnMdm.Convert2IOShape(b)));
+            string path = MH.GetSaveFileDlgStr(LanguageFileOp.LanguageManager.Instance.GetTranslatedText("PublicDataManager.保存板材"), LanguageFileOp.LanguageManager.Instance.GetTranslatedText("PublicDataManager.板材") + "(*.nsp)|*.nsp", true);
+            if (!string.IsNullOrEmpty(path))
+                this.CtrlSenior?.Nesting.SaveNsp(path, SheetSources.Select(b => NestBtwnMdm.Convert2IOShape(b)));
         }
 
         private void layoutViewPart_CardClick(object sender, DevExpress.XtraGrid.Views.Layout.Events.CardClickEventArgs e)
