@@ -18,9 +18,9 @@ namespace GridCtrlDev
             Hor,  //控件横向排列
             Ver,    //控件纵向排列
         }
-        public CtrlSenior(emcam2.Nesting nesting1,Control tab)
+        public CtrlSenior(emcam2.Nesting nesting,Control tab)
         {
-            Nesting = nesting1;
+            Nesting = nesting;
             TabCtrl = tab;
         }
         internal void UIInit()
@@ -62,12 +62,12 @@ namespace GridCtrlDev
         /// </summary>
         internal void OnSelectAll(GridCtrlDev.SetSeleTabCtrl n, bool b)
         {
-           if(TabCtrl is PSTableVer) (TabCtrl as PSTableVer).SelectAll(n, b);
+           if(TabCtrl is PSTableVer ver) ver.SelectAll(n, b);
            else (TabCtrl as PartSheetDetails.PSTableHor)?.SelectChange(n, x => x.Selected = b);
         }
         internal void OnSelectReverse(GridCtrlDev.SetSeleTabCtrl n)
         {
-            if (TabCtrl is PSTableVer) (TabCtrl as PSTableVer).SelectReverse(n);
+            if (TabCtrl is PSTableVer ver) ver.SelectReverse(n);
             else (TabCtrl as PartSheetDetails.PSTableHor)?.SelectChange(n, x => x.Selected = !x.Selected);
         }
         public void Report(EReportType eReportType = EReportType.ReportNest)
