@@ -46,8 +46,8 @@ namespace GridCtrlDev
             }
             else if (columnView is AdvBandedGridView objBand)
             {
-                var myCalcHitInfo = objBand.CalcHitInfo(point);
-                if (myCalcHitInfo.InDataRow) return myCalcHitInfo;
+                var hit = objBand.CalcHitInfo(point);
+                if (hit.InDataRow) return hit;
             }
             return null;
         }
@@ -71,8 +71,8 @@ namespace GridCtrlDev
             }
             else if (columnView is AdvBandedGridView objBand)
             {
-                var myCalcHitInfo = objBand.CalcHitInfo(point);
-                return Tuple.Create(myCalcHitInfo as BaseHitInfo, myCalcHitInfo.InDataRow ? myCalcHitInfo.RowHandle : -1);
+                var hit = objBand.CalcHitInfo(point);
+                return Tuple.Create(hit as BaseHitInfo, hit.InDataRow ? hit.RowHandle : -1);
             }
             return null;
         }
@@ -81,14 +81,14 @@ namespace GridCtrlDev
         {
             repositoryItemLookUpEdit.DataSource = null;
             // Items become dictionary keys, so duplicate items make ToDictionary throw.
-            var myDictList = items.ToDictionary(a => a, a => transStr(a));
-            repositoryItemLookUpEdit.DataSource = myDictList;
+            var textByItem = items.ToDictionary(a => a, a => transStr(a));
+            repositoryItemLookUpEdit.DataSource = textByItem;
             // "Value" and "Key" are the KeyValuePair properties of the dictionary entries.
             repositoryItemLookUpEdit.DisplayMember = "Value";
             repositoryItemLookUpEdit.ValueMember = "Key";
             repositoryItemLookUpEdit.ShowFooter = false;
             // The drop-down is sized to show every item without scrolling.
-            repositoryItemLookUpEdit.DropDownRows = myDictList.Count;
+            repositoryItemLookUpEdit.DropDownRows = textByItem.Count;
             repositoryItemLookUpEdit.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFit;
             // Each call adds another handler. Every pick is posted and the row committed
             // immediately.

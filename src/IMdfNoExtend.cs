@@ -17,11 +17,11 @@ namespace GridCtrlDev
         internal static bool ModifyNestComInfosNoDialog(this IMdfNo mdfNo, out MdfyNumSty mdfyStrategy, out int nElement)
         {
             Form_MdfyPartNo myFormMPN = new Form_MdfyPartNo() { StartPosition = FormStartPosition.CenterParent };
-            var re = (myFormMPN.ShowDialog() == DialogResult.OK);
+            var accepted = (myFormMPN.ShowDialog() == DialogResult.OK);
             mdfyStrategy = myFormMPN.mdfyStrategy;
             nElement = myFormMPN.nElement;
             myFormMPN.Dispose();
-            return re;
+            return accepted;
         }
         internal static void ModifyNestComInfosNo(this IMdfNo mdfNo, IEnumerable<NestComInfos> nestParts, MdfyNumSty mdfyStrategy, int nElement)
         {
