@@ -710,12 +710,12 @@ namespace GridCtrlDev
         {
             if (e.Button == MouseButtons.Left && downHitInfo != null)
             {
-                var eff = DragDropEffects.Move;
+                var effects = DragDropEffects.Move;
                 var clv = (ColumnView)sender;
                 // Only the part grid offers Copy, so a drop target may copy parts but only move
                 // sheets.
                 if (clv.GridControl == gridControlPart)
-                    eff |= DragDropEffects.Copy;
+                    effects |= DragDropEffects.Copy;
 
                 var nIndex = this.GetSrcIdx(downHitInfo);
                 if (nIndex < 0) return;
@@ -727,7 +727,7 @@ namespace GridCtrlDev
                     DragIndex = nIndex
                 };
 
-                clv.GridControl.DoDragDrop(dragItem, eff);
+                clv.GridControl.DoDragDrop(dragItem, effects);
             }
         }
 
