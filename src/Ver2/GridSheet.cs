@@ -419,12 +419,8 @@ namespace GridCtrlDev.Ver2
                 }
                 else
                 {
-                    Guid guid = it.Guid;
-                    if (!Guid.Empty.Equals(guid))
-                    {
-                        if (!dicPartInSheet.ContainsKey(guid)) dicPartInSheet.Add(guid, 1);
-                        else dicPartInSheet[guid]++;
-                    }
+                    if (!dicPartInSheet.ContainsKey(it.Guid)) dicPartInSheet.Add(it.Guid, 1);
+                    else dicPartInSheet[it.Guid]++;
                 }
             }
             foreach (var item in dicPartInSheet)
