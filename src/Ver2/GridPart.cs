@@ -181,24 +181,24 @@ namespace GridCtrlDev.Ver2
             subSele3.ImageOptions.LargeImage = Resources.SeleReverse;
             subSele3.Click += (s, e) => this.SelectChange(View, c => c.Selected = !c.Selected);
             menuSele.Items.Add(subSele3);
-            DXMenuItem dxMenuItemALLUse = new DXMenuItem()
+            DXMenuItem subSeleUnused = new DXMenuItem()
                 { Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.选择所有未使用的零件") };
             // A part with TotalNum 0 has SurplusNum equal to both TotalNum and 0, so this and the
             // next item both select it, while the partial item never does.
-            dxMenuItemALLUse.Click += (s, e) => { this.SelectChange(View, c => c.Selected = c.SurplusNum == c.TotalNum); };
-            menuSele.Items.Add(dxMenuItemALLUse);
-            DXMenuItem dxMenuItemNotALLUse = new DXMenuItem()
+            subSeleUnused.Click += (s, e) => { this.SelectChange(View, c => c.Selected = c.SurplusNum == c.TotalNum); };
+            menuSele.Items.Add(subSeleUnused);
+            DXMenuItem subSeleAllNested = new DXMenuItem()
                 { Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.选择所有已排完的零件") };
-            dxMenuItemNotALLUse.Click += (s, e) => { this.SelectChange(View, c => c.Selected = c.SurplusNum == 0); };
-            menuSele.Items.Add(dxMenuItemNotALLUse);
-            DXMenuItem dxMenuItemUse = new DXMenuItem()
+            subSeleAllNested.Click += (s, e) => { this.SelectChange(View, c => c.Selected = c.SurplusNum == 0); };
+            menuSele.Items.Add(subSeleAllNested);
+            DXMenuItem subSelePartlyNested = new DXMenuItem()
                 { Caption = LanguageManager.Instance.GetTranslatedText("PublicDataManager.选择所有未排完的零件") };
-            dxMenuItemUse.Click += (s, e) =>
+            subSelePartlyNested.Click += (s, e) =>
             {
                 this.SelectChange(View,
                     c => c.Selected = c.SurplusNum > 0 && c.SurplusNum < c.TotalNum);
             };
-            menuSele.Items.Add(dxMenuItemUse);
+            menuSele.Items.Add(subSelePartlyNested);
             btnDropSele.DropDownControl = menuSele;
 
             //排序
